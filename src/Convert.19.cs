@@ -976,7 +976,7 @@ namespace Smart_NET
         /****************************************************************/
         /* パラメータ分離(起動パラメータ用）                */
         /****************************************************************/
-        private static string[] ParmSplit(string strLine, string strSplit, string strEnd)
+        internal static string[] ParmSplit(string strLine, string strSplit, string strEnd)
         {
             try
             {

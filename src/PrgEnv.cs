@@ -18,6 +18,25 @@ namespace Smart_NET
 {
 	class PrgEnv
 	{
+		// 言語コード (intLanguage)
+		public const int			LG_ENGLISH				= 0;
+		public const int			LG_JAPANESE				= 1;
+		public const int			LG_CHINESE				= 2;
+		public const int			LG_KOREAN				= 3;
+		public const int			ENG						= 0;
+		public const int			JPN						= 1;
+		public const int			CHN						= 2;
+		public const int			KOR						= 3;
+		public const int			LanguageEnglish			= 0;
+		public const int			LanguageJapanese		= 1;
+		public const int			LanguageChinese			= 2;
+		public const int			LanguageKorean			= 3;
+		// ライセンス状態 (intLicenseVer / intLicenseDt)
+		public const int			VER_DEMO				= 0;
+		public const int			VER_ENG					= 2;
+		public const int			DT_DEMO					= 0;
+		public const int			DT_LIMIT				= 2;
+		public enum Rank { Ver1, Ver2, Ver3, Ver4 }
 		//↓基本設定保管用
 		public static int			intDstForm				= (-1);			// 格納先フォームのグローバル変数
 		public static int			intLstForm				= (-1);			// 直前のフォームのグローバル変数
@@ -33,7 +52,7 @@ namespace Smart_NET
 																			// -1:判定前, 0:起動NG, 1:起動OK,2:Update管理ON, 3:Lifetime更新Key
 		public static string		strCurLicVerPsw			= ("");			// 機器ベースの製品版Password
 		public static string		strCurLicDtPsw			= ("");			// 機器ベースの体験版Password
-		public static int			intLanguage				= (0);			// 言語バージョン(0:日本語, 1:English)
+		public static int			intLanguage				= (0);			// 言語バージョン(0:English, 1:日本語, 2:中国語, 3:韓国語)
 		public static bool			bolChkPinKigo			= (false);		// 記号付きピン番号出力
 		public static bool			bolChkPinSingle			= (false);		// 「シングルピン名称(.Pーなし)出力」Output Single Pin Name(Not With .P-)
 		public static bool			bolChkPinMulti			= (true);		// 「マルチピン名称出力」Output Multi Pin Name Instead of Single Pin Name
@@ -1302,7 +1321,7 @@ namespace Smart_NET
 				ms.Close();
 	
 				// base64に変換
-				return (Convert.ToBase64String(encryptedBytes));
+				return (System.Convert.ToBase64String(encryptedBytes));
 			}catch{ PrgSub.intErrorTrap = 11100;}
 			return "";
 	    }
@@ -1325,7 +1344,7 @@ namespace Smart_NET
 				des.IV = ResizeBytesArray(keyBytes, des.IV.Length);
 	
 				// Base64でデコードしてバイト配列に
-				byte[] encryptedBytes = Convert.FromBase64String(str);
+				byte[] encryptedBytes = System.Convert.FromBase64String(str);
 	
 				// 複合化
 				MemoryStream ms = new MemoryStream(encryptedBytes);

@@ -47,8 +47,7 @@ namespace Smart_NET
                 }
                 catch (ApplicationException ex)
                 {
-                    // Only codes 0, 1, 2 and 4 show a notice; any other value exits without a
-                    // message.
+                    // Codes 0 to 3 show a notice; any other value exits without a message.
                     switch (PrgEnv.intLanguage) // 0	ENG 1	日本語 
                     {
                         case 0:
@@ -60,7 +59,7 @@ namespace Smart_NET
                         case 2:
                             MessageBox.Show("已经启动着。同时不能启动2个。");
                             break;
-                        case 4:
+                        case 3:
                             MessageBox.Show("벌써 기동하고 있습니다.2동시에는 기동할 수 없습니다.");
                             break;
                     }
@@ -89,7 +88,7 @@ namespace Smart_NET
                         case 2:
                             MessageBox.Show("已经启动着。同时不能启动2个。");
                             break;
-                        case 4:
+                        case 3:
                             MessageBox.Show("벌써 기동하고 있습니다.2동시에는 기동할 수 없습니다.");
                             break;
                     }

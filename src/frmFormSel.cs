@@ -177,7 +177,7 @@ namespace Smart_NET
                         for (j = 0; j < f_FormNsme.Length ; j++)
                         {
                             this.lstForm.Items.Add(f_FormNsme[j]);
-                            intSelToIdx[j] = Convert.ToInt32(f_Idx[j]);
+                            intSelToIdx[j] = System.Convert.ToInt32(f_Idx[j]);
 
                             // The group's first format supplies the label and index of the extra
                             // group row.

@@ -27,18 +27,6 @@ namespace Smart_NET
 		/// back to zero when the job ends.
 		/// </summary>
 		private static int intPrintIdx = 0;
-		private System.Windows.Forms.TextBox txtEdtFileName;
-		private System.Windows.Forms.TextBox txtSrcFileData;
-		private System.Windows.Forms.Timer timMain;
-		private System.Windows.Forms.Button btnUnite;
-		private System.Windows.Forms.Button btnSeparation;
-		private System.Windows.Forms.ComboBox cmbSepForm;
-		private System.Windows.Forms.TextBox txtSepFileName;
-		private System.Windows.Forms.ComboBox cmbSepForm2;
-		private System.Windows.Forms.TextBox txtSepFileName2;
-		private System.Windows.Forms.ComboBox cmbSepForm1;
-		private System.Windows.Forms.TextBox txtSepFileName1;
-		private System.Windows.Forms.ToolStripMenuItem infoToolStripMenuItem;
 		/// <summary>
 		/// Set once, so the version query and the password dialog run at most once per process.
 		/// </summary>

@@ -455,7 +455,7 @@ namespace Smart_NET
                 // whether the trial mark is shown.
                 TimeSpan aTSpan = DateTime.Now - aDt;
                 bool bolTRIAL = false;
-                if (aTSpan.Seconds >= 5)
+                if (aTSpan.TotalSeconds >= 5)
                 {
                     bolTRIAL = true;
                 }

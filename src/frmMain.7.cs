@@ -698,10 +698,8 @@ namespace Smart_NET
 
                 bool intFlag = false;
 
-                // TimeSpan.Seconds is only the seconds component, from 0 to 59, not the total
-                // elapsed time. A gap of 2 minutes 3 seconds therefore gives 3, and the plain
-                // trial label stays hidden.
-                if (tSpan.Seconds >= 5)
+                // The plain trial label appears once 5 seconds have passed since the recorded run.
+                if (tSpan.TotalSeconds >= 5)
                 {
                     intFlag = true;
                 }

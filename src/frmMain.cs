@@ -11,9 +11,6 @@ namespace Smart_NET
 {
     public partial class frmMain : Form
     {
-        private static System.Drawing.Font printFont;
-        private static int intPrintPage;
-        private static int intPrintIdx;
         private static string strSrcFileName;
         private static string strCmpFileName1;
         private static string strCmpFileName2;

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace Smart_NET
+{
+    public class SelectPrintPreviewDialog : PrintPreviewDialog
+    {
+        public bool AutoClose { get; set; }
+    }
+}
