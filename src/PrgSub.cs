@@ -52,13 +52,123 @@ namespace Smart_NET
 		public static string		strFileName2			= ("");			// 比較ファイル2
 
 		//↓フォーマットテーブル
-		public static string[]		strIdxToForm			= new string[0];	// フォーマット番号 → 名称
-		public static string[]		strForm					= new string[0];	// 表示順の名称 (intFormGroupIdx以降はグループ)
+		public static string[]		strIdxToForm			= new string[]{	// フォーマット番号 → 名称
+				 "ACCEL ASCII"	// 0
+				,"Expanded Netlist (Packager)"	// 1
+				,"Aspen"	// 2
+				,"OrCAD PCB 15.3"	// 3
+				,"OrCAD PCB 4.35"	// 4
+				,"OrCAD Late 15.5"	// 5
+				,"OrCAD Spice 3f5"	// 6
+				,"Protel CCF"	// 7
+				,"CSIEDA"	// 8
+				,"Cadstar"	// 9
+				,"NET LIST"	// 10
+				,"Bracket Net List"	// 11
+				,"POST V3.0"	// 12
+				,"Not available in this build (No.13)"	// 13
+				,"PINLIST"	// 14
+				,"NETLIST3"	// 15
+				,"NET Quoted Name"	// 16
+				,"WAVE NET List"	// 17
+				,"CP-Expert V14"	// 18
+				,"PADS 2007"	// 19
+				,"P-CAD(ALT)"	// 20
+				,"WireList"	// 21
+				,"OrCAD Connection"	// 22
+				,"PCAD Partlist1"	// 23
+				,"Protel NETLIST 2.0"	// 24
+				,"P-CAD 2006"	// 25
+				,"Mentor MiniFab"	// 26
+				,"WireWrap"	// 27
+				,"ASSERTIONS 403"	// 28
+				,"ASSERTIONS 500"	// 29
+				,"PACKAGES List"	// 30
+				,"Design Spice"	// 31
+				,"VISULA PCB"	// 32
+				,"Protel ASCII"	// 33
+				,"CSI Netlist 1.0"	// 34
+				,"CSIEDA 5.0.0"	// 35
+				,"CSIEDA5 Netlist5"	// 36
+				,"LT-Spice(Altium Designer)"	// 37
+				,"PulsarEDA"	// 38
+				,"PulsarEDA Protel"	// 39
+				,"PulsarEDA Altium"	// 40
+				,"carrotDesigner"	// 41
+				,"Allegro"	// 42
+				,"OrCAD PCB Netlist"	// 43
+				,"EAGLE"	// 44
+				,"Not available in this build (No.45)"	// 45
+				,"FABmaster"	// 46
+				,"EWS"	// 47
+				,"Not available in this build (No.48)"	// 48
+				,"EEDmodeler"	// 49
+				,"YK-OrCAD"	// 50
+				,"GGL-3000 UCAD-TC"	// 51
+				,"Not available in this build (No.52)"	// 52
+				,"Not available in this build (No.53)"	// 53
+				,"Not available in this build (No.54)"	// 54
+				,"Not available in this build (No.55)"	// 55
+				,"Not available in this build (No.56)"	// 56
+				,"Not available in this build (No.57)"	// 57
+				,"Not available in this build (No.58)"	// 58
+				,"PADS2000"	// 59
+				,"PADS-PCB"	// 60
+				,"Not available in this build (No.61)"	// 61
+				,"Not available in this build (No.62)"	// 62
+				,"Not available in this build (No.63)"	// 63
+				,"Not available in this build (No.64)"	// 64
+				,"Not available in this build (No.65)"	// 65
+				,"Not available in this build (No.66)"	// 66
+				,"Intergraph-PCB"	// 67
+				,"Intergraph-SCH"	// 68
+				,"Mentor"	// 69
+				,"SILVER-RESULT"	// 70
+				,"P-CAD"	// 71
+				,"Not available in this build (No.72)"	// 72
+				,"Not available in this build (No.73)"	// 73
+				,"Not available in this build (No.74)"	// 74
+				,"EDIF 200"	// 75
+				,"OLE-A"	// 76
+				,"Notebook"	// 77
+				,"Quadcept"	// 78
+				,"Pulsonix"	// 79
+				,"KiCad"	// 80
+				,"Protel Schematic 2001"	// 81
+				,"OrCAD Capture"	// 82
+				,"PDIF 1.30"	// 83
+				,"Innovation"	// 84
+				,"CSV"	// 85
+				,"Not available in this build (No.86)"	// 86
+				,"CALAY"	// 87
+				,"Spectra-Quest"	// 88
+				,"WINCON"	// 89
+				,"PADS-PCB 90"	// 90
+				,"telesis"	// 91
+				,"ICAD/PCB4"	// 92
+				,"AC-CAD"	// 93
+				,"Not available in this build (No.94)"	// 94
+				,"PADS Logic V9.0"	// 95
+				,"PADS PowerPCB V2007.0"	// 96
+				,"PADS PowerPCB V2005.0"	// 97
+				,"PADS PowerPCB V2005.2"	// 98
+				,"PADS PowerPCB V9.0"	// 99
+				,"EESchema Netlist"	// 100
+				,"Not available in this build (No.101)"	// 101
+				,"Not available in this build (No.102)"	// 102
+				,"CADSTAR (PowerPCB)"	// 103
+				,"List Table"	// 104
+				,"Pin Tray"	// 105
+				,"Protel"	// 106
+																			};
+		public static string[]		strForm					= null;			// 表示順の名称 (intFormGroupIdx以降はグループ)
 		public static Hashtable		htbFormToLstIdx			= new Hashtable();	// 名称 → 表示位置
 		public static int			intFormGroupIdx			= (0);			// フォーマット数 (グループの開始位置)
-		public static int[]			intPrimeForm			= new int[0];	// 体験版で使えるフォーマット番号
-		public static int[]			intGroupNo				= new int[0];	// グループ番号
-		public static string[]		strGroupIdx				= new string[0];	// グループのフォーマット番号 (カンマ区切り)
+		public static int[]			intPrimeForm			= new int[]{ 0, 3, 19, 20, 32, 35, 75, 85, 100 };	// 体験版で使えるフォーマット番号
+		public static int[]			intGroupNo				= new int[]{ 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };	// グループ番号
+		public static string[]		strGroupIdx				= new string[]{	// グループのフォーマット番号 (目印で見分けられないもの)
+																				"19,95", "60,90", "18,3,38", "7,87", "50,20", "39,41", "46,42", "11,37", "82,51", "2,91"
+																			};
 
 		//↓リスト
 		public static ArrayList		arlConvLine				= null;			// 出力ネットリストの行
@@ -108,6 +218,24 @@ namespace Smart_NET
 				arlCompLog = new ArrayList();
 				arlTestPinLog = new ArrayList();
 				arlPrtLine = new ArrayList();
+
+				// 表示順 = フォーマット番号順。グループの名称はフォーマット名の後に並べる
+				intFormGroupIdx = strIdxToForm.Length;
+				strForm = new string[intFormGroupIdx + strGroupIdx.Length];
+				for (int intI = 0; intI < intFormGroupIdx; intI++)
+				{
+					strForm[intI] = strIdxToForm[intI];
+					htbFormToLstIdx[strIdxToForm[intI]] = intI;
+				}
+				for (int intI = 0; intI < strGroupIdx.Length; intI++)
+				{
+					string strNames = "";
+					foreach (string strIdx in strGroupIdx[intI].Split(','))
+					{
+						strNames += (strNames == "" ? "" : ",") + strIdxToForm[int.Parse(strIdx)];
+					}
+					strForm[intFormGroupIdx + intI] = strNames;
+				}
 			}
 			catch{ intErrorTrap = 10001;}
 		}
@@ -116,34 +244,381 @@ namespace Smart_NET
 		*	読み込み (issue 3)
 		***********************************/
 
+		// スロット (0, 1, 10) のファイルの行
+		private static ArrayList FormLineList(int intMode)
+		{
+			switch (intMode)
+			{
+				case 0: return arlFormLine;
+				case 1: return arlFormLine2;
+				case 10: return arlFormLineWork;
+			}
+			return null;
+		}
+
+		// ファイルをスロットの行リストに読み込む (Shift_JIS)
 		public static bool FormRead(int intMode, string strFileName)
 		{
-			throw new NotImplementedException("issue 3: reading a netlist");
+			try
+			{
+				ArrayList arlLine = FormLineList(intMode);
+				if (arlLine == null || strFileName == null || strFileName == "" || !File.Exists(strFileName))
+				{
+					return false;
+				}
+				arlLine.Clear();
+				using (StreamReader sr = new StreamReader(strFileName, Encoding.GetEncoding("Shift_JIS")))
+				{
+					string strLine;
+					while ((strLine = sr.ReadLine()) != null)
+					{
+						arlLine.Add(strLine);
+					}
+				}
+				return true;
+			}
+			catch{ intErrorTrap = 10011;}
+			return false;
 		}
 
+		// フォーマット判定 : 各リーダーが探す目印で判定する。何でも読めるリーダーは最後に試す。
+		// 見分けられないグループはfrmFormSelで選ばせる。判定できない時は-1
 		public static int FormKaiseki(int intMode)
 		{
-			throw new NotImplementedException("issue 3: reading a netlist");
+			try
+			{
+				ArrayList arlLine = FormLineList(intMode);
+				if (arlLine == null)
+				{
+					return -1;
+				}
+				ArrayList arlUp = new ArrayList();
+				ArrayList arlRaw = new ArrayList();
+				foreach (string strL in arlLine)
+				{
+					if (strL.Trim() != "")
+					{
+						arlUp.Add(strL.Trim().ToUpper());
+						arlRaw.Add(strL.TrimEnd());
+					}
+				}
+				if (arlUp.Count == 0)
+				{
+					return -1;
+				}
+				string strGroup = FormKaisekiGroup(arlUp, arlRaw);
+				if (strGroup == "")
+				{
+					return -1;
+				}
+				string[] strIdx = strGroup.Split(',');
+				if (strIdx.Length == 1)
+				{
+					return int.Parse(strIdx[0]);
+				}
+				for (int intI = 0; intI < strGroupIdx.Length; intI++)
+				{
+					if (strGroupIdx[intI] == strGroup)
+					{
+						frmFormSel fSel = new frmFormSel();
+						fSel.intFormGroup = intGroupNo[intI];
+						fSel.intSelFrm = int.Parse(strIdx[0]);
+						fSel.ShowDialog();
+						return fSel.intSelFrm;
+					}
+				}
+				return int.Parse(strIdx[0]);
+			}
+			catch{ intErrorTrap = 10012;}
+			return -1;
 		}
 
+		// 目印の判定 : フォーマット番号、またはグループの番号リスト ("" = 不明)
+		private static string FormKaisekiGroup(ArrayList arlUp, ArrayList arlRaw)
+		{
+			string strFirst = (string)arlUp[0];
+			// 特有の見出し・キーワード
+			if (Sw(arlUp, "(COMPINST ") || strFirst.StartsWith("ACCEL_ASCII") || (Sw(arlUp, "(NET ") && Sw(arlUp, "(NODE "))) return "0";
+			if (Ct(arlUp, "(CONTENTS") && Ct(arlUp, "(JOINED")) return "75";
+			if (Sw(arlUp, "# EESCHEMA") || Sw(arlUp, "( /")) return "100";
+			if (Ct(arlUp, "{ORCAD PCB NETLIST FORMAT}") || Sw(arlUp, "( 0")) return "43";
+			if (Eq(arlUp, "NET_NAME") || Ct(arlUp, "FILE_TYPE=EXPANDEDNETLIST")) return "1";
+			if (strFirst.StartsWith("NETNAME,")) return "85";
+			if (Sw(arlUp, "!PADS-POWERPCB-V2007.0")) return "96";
+			if (Sw(arlUp, "!PADS-POWERPCB-V2005.0")) return "97";
+			if (Sw(arlUp, "!PADS-POWERPCB-V2005.2")) return "98";
+			if (Sw(arlUp, "!PADS-POWERPCB-V9.0")) return "95";
+			if (Eq(arlUp, "*PADS2000*")) return "59";
+			if (Eq(arlUp, "*PADS-PCB*")) return "60,90";
+			if (Eq(arlUp, "*PADS*")) return "19";
+			if (Sw(arlUp, "*PART*") && (Sw(arlUp, "*NET") || Sw(arlUp, "*SIG"))) return "19,95";
+			if (Sw(arlUp, "$NET_LIST") || (Ct(arlUp, "COMP ") && Ct(arlUp, "NETS ") && Ct(arlUp, "={"))) return "5";
+			if (Eq(arlUp, "$PACKAGES")) return "30";
+			if (Eq(arlUp, "$PKG")) return "3";
+			if (Eq(arlUp, "$PARTS")) return "38";
+			if (Eq(arlUp, "$NET") && Eq(arlUp, "$END"))
+			{
+				if (Ct(arlUp, ";")) return "18,3,38";
+				if (Ct(arlUp, ":")) return "25";
+			}
+			if (Eq(arlUp, "NET LIST:")) return "10";
+			if ((Eq(arlUp, "PARTS LIST") || Eq(arlUp, "PART LIST") || Eq(arlUp, "NET LIST") || Eq(arlUp, "NETS LIST")) && Eq(arlUp, "EOS")) return "4";
+			if (Sw(arlUp, "$CCF{") || Sw(arlUp, "POWER{")) return "7";
+			if (Sw(arlUp, "$ECF{")) return "87";
+			if (Sw(arlUp, "DEFINITION{") || Sw(arlUp, "NET{") || Sw(arlUp, "GROUND{")) return "7,87";
+			if (Sw(arlUp, "PINLIST") || Sw(arlUp, "(SYM,") || (Eq(arlUp, "NETLIST") && Sw(arlUp, "(SIG,"))) return "14";
+			if (Sw(arlUp, "(NETLIST") || Sw(arlUp, "(POLLIWOGDATABASE") || Sw(arlUp, "(NO:")) return "88";
+			if (Sw(arlUp, "HDR*") || Sw(arlUp, "SYM*") || (Sw(arlUp, "NET*") && Sw(arlUp, "END*"))) return "15";
+			if (Sw(arlUp, "{SUBCOMP") || Sw(arlUp, "{COMPOSNET") || Sw(arlUp, "{PDIFREV")) return "83";
+			if (Sw(arlUp, "{$V") || Sw(arlUp, "*{POST") || Ct(arlUp, "NO LAYER MANAGEMENT NETLIST")) return "12";
+			if (Ct(arlUp, "WAVE CORPORATION") || (Sw(arlUp, "=== ") && Ct(arlUp, "PIN - ["))) return "17";
+			if (Sw(arlUp, "%PCAD(NLT)")) return "50";
+			if (Eq(arlUp, "PARTS") && Eq(arlUp, "NETS"))
+			{
+				if (Eq(arlUp, "%END")) return "20";
+				return "50,20";
+			}
+			if (Eq(arlUp, "DESIGNATOR") || Ct(arlUp, "PROTEL NETLIST 2.0")) return "24";
+			if (Eq(arlUp, "[") && Eq(arlUp, "]") && Eq(arlUp, "(") && Eq(arlUp, ")")) return "23";
+			if (arlRaw.Contains(" NAME") || arlRaw.Contains(" CANCEL") || arlRaw.Contains(" NETLIST")) return "26";
+			if (Sw(arlUp, "*WIDTH=") || Sw(arlUp, "*TITLE") || (Sw(arlUp, "*PARTS ") && Sw(arlUp, "*NET "))) return "47";
+			if (Sw(arlUp, "*NET ")) return "27";
+			if (Ct(arlUp, "{SIZE=") || Ct(arlUp, "WDPFILE=") || Ct(arlUp, "VERSION=500")) return "29";
+			if (Sw(arlUp, "ASSERTIONS=") || Ct(arlUp, "[SIZE=") || Sw(arlUp, "PLOC=")) return "28";
+			if (Ct(arlUp, "REFERENCE_DESIGNATOR") || Ct(arlUp, "..FIN_COMPONENTS") || Sw(arlUp, "! COMPONENTS") || Sw(arlUp, "NET_LIST")) return "31";
+			if (Sw(arlUp, ".ADD_COM") || Sw(arlUp, ".ADD_TER")) return "32";
+			if (Sw(arlUp, "NODE{") || Ct(arlUp, "ND[\"") || Ct(arlUp, "PIN[\"")) return "33";
+			if (Eq(arlUp, ".COM") || Eq(arlUp, ".EODCOM") || Eq(arlUp, ".EODNET") || Sw(arlUp, "SIGNAL:") || Sw(arlUp, "* CSI NETLIST")) return "34";
+			if (Sw(arlUp, ".PART ") || Sw(arlUp, ".SIGNALNAME") || Sw(arlUp, ".NODE ")) return "35";
+			if (Sw(arlUp, "* PART LIST") || Sw(arlUp, "* NET LIST") || Sw(arlUp, "* CSIEDA5") || Ct(arlUp, ".NODE = ")) return "36";
+			if (Eq(arlUp, ".CON") || Eq(arlUp, ".EOD") || Sw(arlUp, ".CSP")) return "77";
+			if (Sw(arlUp, "%NET") || Sw(arlUp, "%PART"))
+			{
+				if (Ct(arlUp, "\\")) return "39";
+				if (Eq(arlUp, "$")) return "41";
+				return "39,41";
+			}
+			if (Eq(arlUp, "PART") && Eq(arlUp, "NET")) return "40";
+			if (Sw(arlUp, "(COMPONENTS")) return "42";
+			if (Sw(arlUp, "(NODES")) return "46,42";
+			if (Ct(arlUp, "NET(ADD)") || Rx(arlUp, @"^\S+\s+\S+\s+\S+\s+\S+\s+\S+\s+NET\(")) return "44";
+			if (Ct(strFirst, "NET") && Ct(strFirst, "PART") && Ct(strFirst, "PAD"))
+			{
+				if (Ct(strFirst, "SHEET")) return "68";
+				return "67";
+			}
+			if (Ct(arlUp, "EAGLE VERSION") || Sw(arlUp, "EXPORTED FROM")) return Ct(arlUp, "SHEET") ? "68" : "67";
+			if (Sw(arlUp, "SIG,") && Sw(arlUp, "PIN,")) return "69";
+			if (Ct(arlUp, "NUMBER OF SIGNALS") || Sw(arlUp, "NETLIST FOR DESIGN")) return "78";
+			if (Rx(arlUp, @"^-{8,}.*-{8,}$") && Ct(arlUp, "\f")) return "104";
+			if (Sw(arlUp, "INDEX =") || Sw(arlUp, "PART ID =") || Sw(arlUp, "PIN NUMBER =")) return "79";
+			if (Sw(arlUp, "#DEFINE") || Sw(arlUp, "#UNDEF")) return "81";
+			if (Sw(arlUp, "* VERSION")) return "84";
+			if (Sw(arlUp, "COMPONENT '") || Sw(arlUp, "; ====") || Rx(arlUp, @"^NET\s+'[^']*'\s*=")) return "89";
+			if (Sw(arlUp, "NET '")) return "16";
+			if (Sw(arlUp, "API ") || Ct(arlUp, "DEVICE=") || Ct(arlUp, "WIRELIST CREATED USING")) return "93";
+			if (Ct(arlUp, "ICAD/PCB") || Ct(arlUp, "FUJITSU PE SYSTEM")) return "92";
+			if (Sw(arlUp, "NET \"")) return "106";
+			// 目印の弱いフォーマット : ほとんどの行が形に合う時だけ
+			if (Most(arlUp, @"^0\s+\S+(\s+\S+-\S+)+$")) return "92";
+			if (Most(arlUp, @"^\S+;\s*\S+[\.\^]\S+")) return "22";
+			if (Most(arlUp, @"^\d{4}\s")) return "9";
+			if (Most(arlUp, @"^/\S+(\s+\S+\(\S+\))+\s*;?$")) return "70";
+			if (Most(arlUp, @"^[^\[\s]+\[")) return "11,37";
+			if (Most(arlUp, @"^\S+:\s+\S+\.\S+")) return "71";
+			if (Most(arlUp, @"^\S+\s*:\s*\S+\s*-\s*\S+")) return Eq(arlUp, "END") ? "51" : "82,51";
+			if (Most(arlUp, @"^\S+(\s+\S+\(\S+\))+\s*[,;]?$")) return "76";
+			if (Most(arlUp, @"^[^:]*(:[^:]*){9};$")) return "8";
+			if (Eq(arlUp, "NET") && Eq(arlUp, "$END")) return "6";
+			if (Most(arlUp, @"^\S+\s+\(\S*\)-\S+,?$") || Most(arlUp, @"^\S+ \(.*\)-\S+,$")) return "105";
+			if (Most(arlUp, @"^\S+\s+\S+\s+\S+$")) return "2,91";
+			if (Most(arlUp, @"^(\S+\s+\S+\s+\S+)(\s+\S+\s+\S+\s+\S+)+$")) return "91";
+			if (Most(arlUp, @"^\S+(\s+(\S+|\?))+\s+\S+$") && Ct(arlUp, " ? ")) return "80";
+			if (Most(arlUp, @"[A-Z]+\d+-\w+")) return "21";
+			return "";
+		}
+
+		private static bool Sw(ArrayList arlUp, string strKey)
+		{
+			foreach (string strL in arlUp) { if (strL.StartsWith(strKey)) return true; }
+			return false;
+		}
+
+		private static bool Eq(ArrayList arlUp, string strKey)
+		{
+			return arlUp.Contains(strKey);
+		}
+
+		private static bool Ct(ArrayList arlUp, string strKey)
+		{
+			foreach (string strL in arlUp) { if (strL.IndexOf(strKey) >= 0) return true; }
+			return false;
+		}
+
+		private static bool Ct(string strLine, string strKey)
+		{
+			return strLine.IndexOf(strKey) >= 0;
+		}
+
+		private static bool Rx(ArrayList arlUp, string strPattern)
+		{
+			foreach (string strL in arlUp) { if (System.Text.RegularExpressions.Regex.IsMatch(strL, strPattern)) return true; }
+			return false;
+		}
+
+		// 8割以上の行が形に合う
+		private static bool Most(ArrayList arlUp, string strPattern)
+		{
+			int intHit = 0;
+			foreach (string strL in arlUp) { if (System.Text.RegularExpressions.Regex.IsMatch(strL, strPattern)) intHit++; }
+			return intHit * 5 >= arlUp.Count * 4;
+		}
+
+		// 別の部品ファイルを読むフォーマットか (PartsConvNNを呼ぶリーダー)。そうでなければ-1
 		public static int PartsFileCheck(int intForm)
 		{
-			throw new NotImplementedException("issue 3: reading a netlist");
+			switch (ReaderNo(intForm))
+			{
+				case 18: case 19: case 22: case 25: case 26: case 27: case 44: case 85: case 95: case 100:
+					return ReaderNo(intForm);
+			}
+			return -1;
 		}
 
+		// 部品ファイル (strPartsFileName) をarlPartsLineに読み込む
 		public static bool PartsRead(int intMode)
 		{
-			throw new NotImplementedException("issue 3: reading a netlist");
+			try
+			{
+				if (strPartsFileName == "" || !File.Exists(strPartsFileName))
+				{
+					return false;
+				}
+				arlPartsLine.Clear();
+				using (StreamReader sr = new StreamReader(strPartsFileName, Encoding.GetEncoding("Shift_JIS")))
+				{
+					string strLine;
+					while ((strLine = sr.ReadLine()) != null)
+					{
+						arlPartsLine.Add(strLine);
+					}
+				}
+				return true;
+			}
+			catch{ intErrorTrap = 10013;}
+			return false;
 		}
 
+		// フォーマット番号 → リーダー番号 (59,60,90 → 19, 96-99 → 95)。リーダーが無い時は-1
+		private static int ReaderNo(int intForm)
+		{
+			if (intForm == 59 || intForm == 60 || intForm == 90) return 19;
+			if (intForm >= 96 && intForm <= 99) return 95;
+			if (intForm < 0 || ConvMethod("ConvFrom" + intForm.ToString("00")) == null) return -1;
+			return intForm;
+		}
+
+		private static System.Reflection.MethodInfo ConvMethod(string strName)
+		{
+			return typeof(Convert).GetMethod(strName, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+		}
+
+		// 変換スレッドを起動する (実行中のスレッドは終わるまで待つ)
+		private static void ConvThreadStart(System.Reflection.MethodInfo mtdConv, int intNextPrc)
+		{
+			if (Convert.thrConv != null && Convert.thrConv.IsAlive)
+			{
+				Convert.thrConv.Join();
+			}
+			intThreadPrc = intNextPrc;
+			if (mtdConv == null)
+			{
+				Convert.bolConvAlive = false;
+				Convert.thrConv = null;
+				return;
+			}
+			Convert.bolConvAlive = true;
+			Convert.evtConv.Reset();
+			Convert.thrConv = new Thread(delegate()
+			{
+				try
+				{
+					mtdConv.Invoke(null, null);
+				}
+				catch{ intErrorTrap = 10014;}
+				finally
+				{
+					Convert.bolConvAlive = false;
+					Convert.evtConv.Set();
+				}
+			});
+			Convert.thrConv.IsBackground = true;
+			Convert.thrConv.Start();
+		}
+
+		// リーダーをスレッドで起動する
 		public static void NetListToObj(int intFileNo, int intForm, int intNextPrc)
 		{
-			throw new NotImplementedException("issue 3: reading a netlist");
+			try
+			{
+				if (Convert.thrConv != null && Convert.thrConv.IsAlive)
+				{
+					Convert.thrConv.Join();
+				}
+				Convert.intParmMode = intFileNo;
+				switch (intFileNo)
+				{
+					case 0:
+						arlObjNetLine.Clear(); arlObjPartsLine.Clear(); arlObjNetRef.Clear();
+						arlErrorLog.Clear();
+						Convert.intConvErrLine = 0;
+						break;
+					case 1:
+						arlObjNetLine2.Clear(); arlObjPartsLine2.Clear(); arlObjNetRef2.Clear();
+						break;
+					case 10:
+						arlObjNetLineWork.Clear(); arlObjPartsLineWork.Clear(); arlObjNetRefWork.Clear();
+						break;
+				}
+				int intReader = ReaderNo(intForm);
+				if (intReader < 0)
+				{
+					intErrorTrap = 10015;
+				}
+				ConvThreadStart(intReader < 0 ? null : ConvMethod("ConvFrom" + intReader.ToString("00")), intNextPrc);
+			}
+			catch
+			{
+				intErrorTrap = 10016;
+				Convert.bolConvAlive = false;
+				intThreadPrc = intNextPrc;
+			}
 		}
 
+		// リーダー・ライターの終了後 : スレッドを片付け、元の部品リストの状態を記録する
 		public static void NetListToObjAfter()
 		{
-			throw new NotImplementedException("issue 3: reading a netlist");
+			try
+			{
+				if (Convert.thrConv != null)
+				{
+					Convert.thrConv.Join();
+					Convert.thrConv = null;
+					if (Convert.intParmMode == 0 && intThreadPrc != 3 && intThreadPrc != 23 && intThreadPrc != 32 && intThreadPrc != 33)
+					{
+						// 1:部品名, 2:パッケージ, 4:値 がある
+						intSrcDatPartsSts = 0;
+						foreach (string strP in arlObjPartsLine)
+						{
+							string[] strV = strP.Split(',');
+							intSrcDatPartsSts |= 1;
+							if (strV.Length > 1 && strV[1] != "" && strV[1] != strV[0]) intSrcDatPartsSts |= 2;
+							if (strV.Length > 2 && strV[2] != "") intSrcDatPartsSts |= 4;
+						}
+					}
+				}
+			}
+			catch{ intErrorTrap = 10017;}
 		}
 
 		/**********************************

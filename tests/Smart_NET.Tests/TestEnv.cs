@@ -25,7 +25,7 @@ namespace Smart_NET.Tests
 
         public static string Sample(string strName)
         {
-            return Path.Combine(Path.GetDirectoryName(typeof(TestEnv).Assembly.Location), "samples", strName);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", strName);
         }
 
         public static T Field<T>(object obj, string strName)
