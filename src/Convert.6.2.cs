@@ -42,8 +42,8 @@ namespace Smart_NET
                 now = System.DateTime.Now;
                 String dateString = now.ToString("%d");
                 dateString += "-";
-                // Relies on strMonth to turn the short month name into the header text.
-                dateString += strMonth[Int32.Parse(System.DateTime.Now.ToString("MMM"))];
+                // strMonth turns the month number (1 to 12) into the header text.
+                dateString += strMonth[System.DateTime.Now.Month];
                 dateString += "-";
                 dateString += System.DateTime.Now.ToString("yyyy");
                 String timeString = System.DateTime.Now.ToString("HH:mm:ss");

@@ -299,8 +299,8 @@ namespace Smart_NET
 					if (strL.Trim() != "")
 					{
 						arlUp.Add(strL.Trim().ToUpper());
-						arlRaw.Add(strL.TrimEnd());
 					}
+					arlRaw.Add(strL.TrimEnd(' ', '\t'));
 				}
 				if (arlUp.Count == 0)
 				{
@@ -358,6 +358,7 @@ namespace Smart_NET
 			if (Eq(arlUp, "$PARTS")) return "38";
 			if (Eq(arlUp, "$NET") && Eq(arlUp, "$END"))
 			{
+				if (Rx(arlUp, @"^\S+:,")) return "25";
 				if (Ct(arlUp, ";")) return "18,3,38";
 				if (Ct(arlUp, ":")) return "25";
 			}
@@ -383,15 +384,15 @@ namespace Smart_NET
 			if (arlRaw.Contains(" NAME") || arlRaw.Contains(" CANCEL") || arlRaw.Contains(" NETLIST")) return "26";
 			if (Sw(arlUp, "*WIDTH=") || Sw(arlUp, "*TITLE") || (Sw(arlUp, "*PARTS ") && Sw(arlUp, "*NET "))) return "47";
 			if (Sw(arlUp, "*NET ")) return "27";
-			if (Ct(arlUp, "{SIZE=") || Ct(arlUp, "WDPFILE=") || Ct(arlUp, "VERSION=500")) return "29";
+			if (Ct(arlUp, "{SIZE=") || Ct(arlUp, "SHAPE=") || Ct(arlUp, "VERSION=500")) return "29";
 			if (Sw(arlUp, "ASSERTIONS=") || Ct(arlUp, "[SIZE=") || Sw(arlUp, "PLOC=")) return "28";
 			if (Ct(arlUp, "REFERENCE_DESIGNATOR") || Ct(arlUp, "..FIN_COMPONENTS") || Sw(arlUp, "! COMPONENTS") || Sw(arlUp, "NET_LIST")) return "31";
 			if (Sw(arlUp, ".ADD_COM") || Sw(arlUp, ".ADD_TER")) return "32";
 			if (Sw(arlUp, "NODE{") || Ct(arlUp, "ND[\"") || Ct(arlUp, "PIN[\"")) return "33";
+			if (Eq(arlUp, ".CON") || Eq(arlUp, ".EOD") || Sw(arlUp, ".CSP")) return "77";
 			if (Eq(arlUp, ".COM") || Eq(arlUp, ".EODCOM") || Eq(arlUp, ".EODNET") || Sw(arlUp, "SIGNAL:") || Sw(arlUp, "* CSI NETLIST")) return "34";
 			if (Sw(arlUp, ".PART ") || Sw(arlUp, ".SIGNALNAME") || Sw(arlUp, ".NODE ")) return "35";
 			if (Sw(arlUp, "* PART LIST") || Sw(arlUp, "* NET LIST") || Sw(arlUp, "* CSIEDA5") || Ct(arlUp, ".NODE = ")) return "36";
-			if (Eq(arlUp, ".CON") || Eq(arlUp, ".EOD") || Sw(arlUp, ".CSP")) return "77";
 			if (Sw(arlUp, "%NET") || Sw(arlUp, "%PART"))
 			{
 				if (Ct(arlUp, "\\")) return "39";
@@ -410,7 +411,7 @@ namespace Smart_NET
 			if (Ct(arlUp, "EAGLE VERSION") || Sw(arlUp, "EXPORTED FROM")) return Ct(arlUp, "SHEET") ? "68" : "67";
 			if (Sw(arlUp, "SIG,") && Sw(arlUp, "PIN,")) return "69";
 			if (Ct(arlUp, "NUMBER OF SIGNALS") || Sw(arlUp, "NETLIST FOR DESIGN")) return "78";
-			if (Rx(arlUp, @"^-{8,}.*-{8,}$") && Ct(arlUp, "\f")) return "104";
+			if (Rx(arlUp, @"^-{8,}") && Ct(arlRaw, "\f")) return "104";
 			if (Sw(arlUp, "INDEX =") || Sw(arlUp, "PART ID =") || Sw(arlUp, "PIN NUMBER =")) return "79";
 			if (Sw(arlUp, "#DEFINE") || Sw(arlUp, "#UNDEF")) return "81";
 			if (Sw(arlUp, "* VERSION")) return "84";
@@ -426,11 +427,12 @@ namespace Smart_NET
 			if (Most(arlUp, @"^/\S+(\s+\S+\(\S+\))+\s*;?$")) return "70";
 			if (Most(arlUp, @"^[^\[\s]+\[")) return "11,37";
 			if (Most(arlUp, @"^\S+:\s+\S+\.\S+")) return "71";
-			if (Most(arlUp, @"^\S+\s*:\s*\S+\s*-\s*\S+")) return Eq(arlUp, "END") ? "51" : "82,51";
+			if (Eq(arlUp, "END") && Rx(arlUp, @"^\S+\s*:\s*\S+\s*-\s*\S+")) return "51";
+			if (Most(arlUp, @"^\S+\s*:\s*\S+\s*-\s*\S+")) return "82,51";
 			if (Most(arlUp, @"^\S+(\s+\S+\(\S+\))+\s*[,;]?$")) return "76";
 			if (Most(arlUp, @"^[^:]*(:[^:]*){9};$")) return "8";
 			if (Eq(arlUp, "NET") && Eq(arlUp, "$END")) return "6";
-			if (Most(arlUp, @"^\S+\s+\(\S*\)-\S+,?$") || Most(arlUp, @"^\S+ \(.*\)-\S+,$")) return "105";
+			if (Rx(arlUp, @"\)-\S+,$") && Most(arlUp, @"^(\S+|\S+\s+\(.*\)-\S+,?)$")) return "105";
 			if (Most(arlUp, @"^\S+\s+\S+\s+\S+$")) return "2,91";
 			if (Most(arlUp, @"^(\S+\s+\S+\s+\S+)(\s+\S+\s+\S+\s+\S+)+$")) return "91";
 			if (Most(arlUp, @"^\S+(\s+(\S+|\?))+\s+\S+$") && Ct(arlUp, " ? ")) return "80";
@@ -625,14 +627,102 @@ namespace Smart_NET
 		*	変換 (issue 4)
 		***********************************/
 
-		public static void ObjToNetList(int intForm, int intNextPrc)
+		// フォーマット番号 → ライター (59,60,90 → 19, 96-99 → 95。19と95は部品ファイルを分ける時a、一つのファイルの時b)
+		private static System.Reflection.MethodInfo WriterMethod(int intForm)
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			if (intForm < 0) return null;
+			if (intForm == 59 || intForm == 60 || intForm == 90) intForm = 19;
+			if (intForm >= 96 && intForm <= 99) intForm = 95;
+			string strName = "ConvTo" + intForm.ToString("00");
+			if (intForm == 19 || intForm == 95)
+			{
+				strName += PrgEnv.bolCsvPrtOut ? "a" : "b";
+			}
+			return ConvMethod(strName);
 		}
 
+		// ライターをスレッドで起動する
+		public static void ObjToNetList(int intForm, int intNextPrc)
+		{
+			try
+			{
+				if (Convert.thrConv != null && Convert.thrConv.IsAlive)
+				{
+					Convert.thrConv.Join();
+				}
+				arlConvLine.Clear();
+				arlConvPartsLine.Clear();
+				intFormExNo = intForm;
+				Convert.intConvStt = 0;
+				Convert.intConvErrLine = 0;
+				System.Reflection.MethodInfo mtdConv = WriterMethod(intForm);
+				if (mtdConv == null)
+				{
+					intErrorTrap = 10021;
+				}
+				ConvThreadStart(mtdConv, intNextPrc);
+			}
+			catch
+			{
+				intErrorTrap = 10022;
+				Convert.bolConvAlive = false;
+				intThreadPrc = intNextPrc;
+			}
+		}
+
+		// 今のリストでライターをもう一度実行し、ファイルに書く (部品ファイルは同じ名前で拡張子.prt)
 		public static bool CnvWrite(int intForm, string strFileName)
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			ArrayList arlNet = arlObjNetLine;
+			ArrayList arlParts = arlObjPartsLine;
+			try
+			{
+				System.Reflection.MethodInfo mtdConv = WriterMethod(intForm);
+				if (mtdConv == null || strFileName == null || strFileName == "")
+				{
+					return false;
+				}
+				// 禁止文字の置換は書き出す名前だけに行い、元のリストは変えない
+				PrgEnv.SubstitutionDatRead();
+				arlObjNetLine = new ArrayList();
+				foreach (string strNet in arlNet)
+				{
+					string[] strV = strNet.Split(',');
+					for (int intI = 0; intI < strV.Length; intI++)
+					{
+						int intDot = (intI == 0) ? -1 : strV[intI].LastIndexOf('.');
+						strV[intI] = (intDot < 0) ? PrgEnv.Substitution(strV[intI]) : PrgEnv.Substitution(strV[intI].Substring(0, intDot)) + "." + PrgEnv.Substitution(strV[intI].Substring(intDot + 1));
+					}
+					arlObjNetLine.Add(string.Join(",", strV));
+				}
+				arlObjPartsLine = new ArrayList();
+				foreach (string strPart in arlParts)
+				{
+					arlObjPartsLine.Add(PrgEnv.Substitution(strPart));
+				}
+				arlConvLine.Clear();
+				arlConvPartsLine.Clear();
+				intFormExNo = intForm;
+				Convert.intConvStt = 0;
+				mtdConv.Invoke(null, null);
+				if (Convert.intConvStt > 0 || arlConvLine.Count == 0)
+				{
+					return false;
+				}
+				File.WriteAllText(strFileName, string.Join("\r\n", (string[])arlConvLine.ToArray(typeof(string))) + "\r\n", Encoding.GetEncoding("Shift_JIS"));
+				if (arlConvPartsLine.Count > 0 && PrgEnv.bolCsvPrtOut)
+				{
+					File.WriteAllText(Path.ChangeExtension(strFileName, ".prt"), string.Join("\r\n", (string[])arlConvPartsLine.ToArray(typeof(string))) + "\r\n", Encoding.GetEncoding("Shift_JIS"));
+				}
+				return true;
+			}
+			catch{ intErrorTrap = 10023;}
+			finally
+			{
+				arlObjNetLine = arlNet;
+				arlObjPartsLine = arlParts;
+			}
+			return false;
 		}
 
 		public static bool CheckLicense(int intMode)

@@ -3,6 +3,9 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The tests share the program's static state, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Smart_NET.Tests
 {
     /// <summary>

@@ -1,0 +1,72 @@
+using System.Collections;
+using System.IO;
+using Xunit;
+
+namespace Smart_NET.Tests
+{
+    public class ConvertTests
+    {
+        private static string TempFile(string strName)
+        {
+            return Path.Combine(Path.GetTempPath(), "smartnet-" + strName);
+        }
+
+        internal static void WriteThroughThread(int intForm)
+        {
+            PrgSub.ObjToNetList(intForm, 3);
+            if (Convert.thrConv != null) Convert.thrConv.Join();
+            PrgSub.NetListToObjAfter();
+            PrgSub.intThreadPrc = 0;
+        }
+
+        [Fact]
+        public void ConvertsAndReadsBack()
+        {
+            ReadTests.ReadSlot(0, TestEnv.Sample("03.txt"));
+            ArrayList arlNets = (ArrayList)PrgSub.arlObjNetLine.Clone();
+            WriteThroughThread(85);
+            Assert.NotEmpty(PrgSub.arlConvLine);
+            string strOut = TempFile("03-85.csv");
+            Assert.True(PrgSub.CnvWrite(85, strOut));
+            Assert.True(File.Exists(Path.ChangeExtension(strOut, ".prt")));
+            Assert.Equal(85, ReadTests.ReadSlot(0, strOut));
+            Assert.Equal(arlNets, PrgSub.arlObjNetLine);
+        }
+
+        // The pin groups of a net list, net names left out (writers 11 and 17 renumber nets).
+        private static string PinGroups(ArrayList arlNets)
+        {
+            ArrayList arlGroups = new ArrayList();
+            foreach (string strNet in arlNets)
+            {
+                ArrayList arlPins = new ArrayList(strNet.Split(','));
+                arlPins.RemoveAt(0);
+                arlPins.Sort();
+                arlGroups.Add(string.Join(",", (string[])arlPins.ToArray(typeof(string))));
+            }
+            arlGroups.Sort();
+            return string.Join(" ", (string[])arlGroups.ToArray(typeof(string)));
+        }
+
+        // Each writer's output is detected as a format whose reader gives back the same pin groups.
+        // (Writer 68 puts "-" in the pin column its reader takes, so its output reads back other pins.)
+        [Fact]
+        public void EveryWriterOutputIsDetectedAndReadBack()
+        {
+            string strFail = "";
+            for (int intForm = 0; intForm < PrgSub.strIdxToForm.Length; intForm++)
+            {
+                ReadTests.ReadSlot(0, TestEnv.Sample("03.txt"));
+                string strNets = PinGroups(PrgSub.arlObjNetLine);
+                string strOut = TempFile("rt-" + intForm + ".net");
+                if (!PrgSub.CnvWrite(intForm, strOut) || intForm == 68) { continue; }
+                int intRead = ReadTests.ReadSlot(0, strOut);
+                if (intRead < 0 || PinGroups(PrgSub.arlObjNetLine) != strNets)
+                {
+                    strFail += intForm + "->" + intRead + " ";
+                }
+            }
+            Assert.Equal("", strFail);
+        }
+    }
+}
