@@ -162,27 +162,197 @@ namespace Smart_NET
 
 		public static bool CheckLicense(int intMode)
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			// 体験版 ((Ver 0/2) かつ (Dt 0/2)) では200ピンを超えるネットリストを扱えない。
+			// ただしタイトルが告げる「Pin数制限無し」の回数が残る間は制限しない (frmMain.TitleChange と同じ条件)。
+			try
+			{
+				bool bolTrial = (PrgEnv.intLicenseVer == 0 || PrgEnv.intLicenseVer == 2) && (PrgEnv.intLicenseDt == 0 || PrgEnv.intLicenseDt == 2);
+				bool bolFree = !PrgEnv.bolFltEnable && PrgEnv.intLicenseVer == 0 && PrgEnv.intLicenseDt == 0 && PrgEnv.intRunCount <= PrgEnv.int10FreeCntIdx;
+				if (!bolTrial || bolFree)
+				{
+					return true;
+				}
+				ArrayList arlNet = (intMode == 1) ? arlObjNetLine2 : arlObjNetLine;
+				int intPin = 0;
+				foreach (string strLine in arlNet)
+				{
+					intPin += strLine.Split(',').Length - 1;
+				}
+				return (intPin <= 200);
+			}
+			catch{ intErrorTrap = 10401;}
+			return false;
 		}
 
 		public static bool CheckErrorLog()
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			// 読み込みで構文エラーの行番号が記録されていればfalse
+			try
+			{
+				return (arlErrorLog.Count == 0);
+			}
+			catch{ intErrorTrap = 10402;}
+			return false;
 		}
 
 		public static bool CheckPin(int intMode)
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			// モード 1,2:arlObjNetLine → arlErrorLog1, 3:arlObjNetLine2 → arlErrorLog2
+			// 見つかった内容を1行ずつ記録し、何か見つかればfalseを返す
+			ArrayList arlLog = (intMode == 3) ? arlErrorLog2 : arlErrorLog1;
+			try
+			{
+				arlLog.Clear();
+				// 同じネット名の処理 (0:接続する, 1:許可, 2:接続しない)。許可はfrmErrで利用者が選ぶ
+				intSameNetCnct = (PrgEnv.intSameNet == 0) ? 1 : 0;
+				ArrayList arlNet = (intMode == 3) ? arlObjNetLine2 : arlObjNetLine;
+				string[] strMsg;
+				switch (PrgEnv.intLanguage)
+				{
+					case 1:		strMsg = new string[] { "PIN番号が英字", "PINが一つだけ", "PINの重複", "ネット名の重複" }; break;
+					case 2:		strMsg = new string[] { "PIN号码英文", "只有一个PIN", "PIN的重复", "网络名的重复" }; break;
+					case 3:		strMsg = new string[] { "PIN 번호가 영문자", "PIN가 하나만", "PIN의 중복", "넷명의 중복" }; break;
+					default:	strMsg = new string[] { "PIN number alphabet", "Only one PIN", "Multiple PIN", "Multiple NET" }; break;
+				}
+				Hashtable htbPin = new Hashtable();		// ref.pin → 最初のネット名
+				Hashtable htbNet = new Hashtable();		// ネット名 → {行数, ピン数}
+				Hashtable htbNetPin = new Hashtable();	// ネット名 → 最初のピン
+				ArrayList arlName = new ArrayList();		// ネット名 (出現順)
+				foreach (string strLine in arlNet)
+				{
+					string[] strBuf = strLine.Split(',');
+					if (!htbNet.Contains(strBuf[0]))
+					{
+						arlName.Add(strBuf[0]);
+						htbNet[strBuf[0]] = new int[] { 0, 0 };
+					}
+					int[] intNet = (int[])htbNet[strBuf[0]];
+					intNet[0]++;
+					intNet[1] += strBuf.Length - 1;
+					if (strBuf.Length > 1 && !htbNetPin.Contains(strBuf[0])) { htbNetPin[strBuf[0]] = strBuf[1]; }
+					if (PrgEnv.bolChkNetMulti && intNet[0] == 2)
+					{
+						arlLog.Add(strMsg[3] + " : " + strBuf[0]);
+					}
+					for (int i = 1; i < strBuf.Length; i++)
+					{
+						int intDot = strBuf[i].LastIndexOf('.');
+						if (PrgEnv.bolChkPinKigo && intDot >= 0 && !IsDigit1byte(strBuf[i].Substring(intDot + 1)))
+						{
+							arlLog.Add(strMsg[0] + " : " + strBuf[i] + " (" + strBuf[0] + ")");
+						}
+						if (PrgEnv.bolChkPinMulti)
+						{
+							if (htbPin.Contains(strBuf[i]))
+							{
+								arlLog.Add(strMsg[2] + " : " + strBuf[i] + " (" + (string)htbPin[strBuf[i]] + " / " + strBuf[0] + ")");
+							}
+							else
+							{
+								htbPin[strBuf[i]] = strBuf[0];
+							}
+						}
+					}
+				}
+				// ピンが一つだけのネット (同じ名前の行は合わせて数える)
+				foreach (string strName in arlName)
+				{
+					if (PrgEnv.bolChkPinSingle && ((int[])htbNet[strName])[1] == 1)
+					{
+						arlLog.Add(strMsg[1] + " : " + strName + " (" + (string)htbNetPin[strName] + ")");
+					}
+				}
+				return (arlLog.Count == 0);
+			}
+			catch{ intErrorTrap = 10403;}
+			return (arlLog.Count == 0);
 		}
 
 		public static void ConnectSameNet(int intMode)
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			// 同じネット名の行を最初の行の位置に1行にまとめる。後の行のピンは重複を除いて加える
+			try
+			{
+				ArrayList arlNet = (intMode == 3) ? arlObjNetLine2 : arlObjNetLine;
+				ArrayList arlNew = new ArrayList();
+				Hashtable htbIdx = new Hashtable();		// ネット名 → arlNewの位置
+				Hashtable htbPin = new Hashtable();		// "位置,ref.pin"
+				foreach (string strLine in arlNet)
+				{
+					string[] strBuf = strLine.Split(',');
+					if (!htbIdx.Contains(strBuf[0]))
+					{
+						htbIdx[strBuf[0]] = arlNew.Count;
+						for (int i = 1; i < strBuf.Length; i++)
+						{
+							htbPin[arlNew.Count.ToString() + "," + strBuf[i]] = true;
+						}
+						arlNew.Add(strLine);
+						continue;
+					}
+					int intIdx = (int)htbIdx[strBuf[0]];
+					StringBuilder sbLine = new StringBuilder((string)arlNew[intIdx]);
+					for (int i = 1; i < strBuf.Length; i++)
+					{
+						string strKey = intIdx.ToString() + "," + strBuf[i];
+						if (!htbPin.Contains(strKey))
+						{
+							htbPin[strKey] = true;
+							sbLine.Append("," + strBuf[i]);
+						}
+					}
+					arlNew[intIdx] = sbLine.ToString();
+				}
+				arlNet.Clear();
+				arlNet.AddRange(arlNew);
+			}
+			catch{ intErrorTrap = 10404;}
 		}
 
 		public static void FormConvAPinToNPin(int intMode)
 		{
-			throw new NotImplementedException("issue 4: conversion");
+			// 1,3: 英字ピン (最後の'.'の後が数字でない) を "ref.pin" のカンマ区切りで strPinNum に集める
+			// 2,4: strPinNum の "旧,新" の組でピンを置き換える (組にならない最後の項目は無視)
+			try
+			{
+				ArrayList arlNet = (intMode >= 3) ? arlObjNetLine2 : arlObjNetLine;
+				Hashtable htbPin = new Hashtable();
+				if (intMode == 1 || intMode == 3)
+				{
+					StringBuilder sbPin = new StringBuilder();
+					foreach (string strLine in arlNet)
+					{
+						string[] strBuf = strLine.Split(',');
+						for (int i = 1; i < strBuf.Length; i++)
+						{
+							int intDot = strBuf[i].LastIndexOf('.');
+							if (intDot >= 0 && !IsDigit1byte(strBuf[i].Substring(intDot + 1)) && !htbPin.Contains(strBuf[i]))
+							{
+								htbPin[strBuf[i]] = true;
+								if (sbPin.Length > 0) { sbPin.Append(","); }
+								sbPin.Append(strBuf[i]);
+							}
+						}
+					}
+					strPinNum = sbPin.ToString();
+					return;
+				}
+				string[] strPair = strPinNum.Split(',');
+				for (int i = 0; i + 1 < strPair.Length; i += 2)
+				{
+					htbPin[strPair[i]] = strPair[i + 1];
+				}
+				for (int j = 0; j < arlNet.Count; j++)
+				{
+					string[] strBuf = ((string)arlNet[j]).Split(',');
+					for (int i = 1; i < strBuf.Length; i++)
+					{
+						if (htbPin.Contains(strBuf[i])) { strBuf[i] = (string)htbPin[strBuf[i]]; }
+					}
+					arlNet[j] = string.Join(",", strBuf);
+				}
+			}
+			catch{ intErrorTrap = 10405;}
 		}
 
 		/**********************************
