@@ -25,6 +25,12 @@ namespace Smart_NET.Tests
             f = new frmMain();
             f.Show();
             Application.DoEvents();
+            // Mono keeps one registry per user, so a licence stored on this machine would show
+            // here: start from a fresh machine's trial state (no licence, no free runs left).
+            PrgEnv.intLicenseVer = 0;
+            PrgEnv.intLicenseDt = 0;
+            PrgEnv.bolFltEnable = false;
+            PrgEnv.int10FreeCntIdx = 0;
             PrgSub.arlObjNetLine.Clear();
             PrgSub.arlObjNetLine2.Clear();
             PrgSub.arlErrorLog.Clear();
@@ -36,6 +42,9 @@ namespace Smart_NET.Tests
             PrgEnv.bolChkPinKigo = false;
             PrgEnv.bolChkPinSingle = false;
             PrgEnv.intSameNet = 1;
+            PrgEnv.intLicenseDt = 0;
+            PrgEnv.bolFltEnable = false;
+            PrgEnv.int10FreeCntIdx = 0;
             f.Close();
             f.Dispose();
         }
@@ -164,9 +173,6 @@ namespace Smart_NET.Tests
         [Fact]
         public void TrialRefusesMoreThan200Pins()
         {
-            // Started as a fresh machine: trial licence and no free runs left.
-            Assert.Equal(0, PrgEnv.intLicenseVer);
-            Assert.Equal(0, PrgEnv.intLicenseDt);
             Assert.True(PrgEnv.intRunCount > PrgEnv.int10FreeCntIdx);
             for (int i = 0; i < 100; i++)
             {
@@ -186,23 +192,13 @@ namespace Smart_NET.Tests
             {
                 PrgSub.arlObjNetLine.Add("N" + i + ",R" + i + ".1");
             }
-            int intIdx = PrgEnv.int10FreeCntIdx;
-            try
-            {
-                PrgEnv.int10FreeCntIdx = PrgEnv.intRunCount;
-                Assert.True(PrgSub.CheckLicense(0));
-                PrgEnv.intLicenseDt = 2;
-                Assert.False(PrgSub.CheckLicense(0));
-                PrgEnv.intLicenseDt = 0;
-                PrgEnv.bolFltEnable = true;
-                Assert.False(PrgSub.CheckLicense(0));
-            }
-            finally
-            {
-                PrgEnv.int10FreeCntIdx = intIdx;
-                PrgEnv.intLicenseDt = 0;
-                PrgEnv.bolFltEnable = false;
-            }
+            PrgEnv.int10FreeCntIdx = PrgEnv.intRunCount;
+            Assert.True(PrgSub.CheckLicense(0));
+            PrgEnv.intLicenseDt = 2;
+            Assert.False(PrgSub.CheckLicense(0));
+            PrgEnv.intLicenseDt = 0;
+            PrgEnv.bolFltEnable = true;
+            Assert.False(PrgSub.CheckLicense(0));
         }
     }
 }
