@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Smart_NET
@@ -11,6 +12,11 @@ namespace Smart_NET
     public class SelectPrintPreviewDialog : PrintPreviewDialog
     {
         public bool AutoClose { get; set; }
+
+        // The document's own print controller. Mono's preview replaces it with its preview
+        // controller and leaves that in place, so printing from here, a later preview or
+        // printDocument1.Print() would only render previews again; it is put back for those.
+        private PrintController prcDocument = null;
 
         public SelectPrintPreviewDialog()
         {
@@ -44,6 +50,24 @@ namespace Smart_NET
             }
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            if (this.Document != null)
+            {
+                prcDocument = this.Document.PrintController;
+            }
+            base.OnLoad(e);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.Document != null && prcDocument != null)
+            {
+                this.Document.PrintController = prcDocument;
+            }
+            base.OnFormClosed(e);
+        }
+
         private void toolBar_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
             if (e.Button.Tag is int && (int)e.Button.Tag == 0)
@@ -66,6 +90,10 @@ namespace Smart_NET
                     if (dlgPrint.ShowDialog(this) == DialogResult.OK)
                     {
                         this.Document.PrinterSettings = dlgPrint.PrinterSettings;
+                        if (prcDocument != null)
+                        {
+                            this.Document.PrintController = prcDocument;
+                        }
                         this.Document.Print();
                         if (this.AutoClose)
                         {

@@ -39,13 +39,13 @@ namespace Smart_NET
             // 
             this.lblInfo.Location = new System.Drawing.Point(12, 12);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Size = new System.Drawing.Size(376, 60);
+            this.lblInfo.Size = new System.Drawing.Size(376, 40);
             this.lblInfo.TabIndex = 1;
             this.lblInfo.Text = "Smart-NETのご購入は下記のホームページをご覧ください。\nご購入後、ヘルプメニューの「認証入力」でパスワードを入力してください。";
             // 
             // lnkHp
             // 
-            this.lnkHp.Location = new System.Drawing.Point(12, 76);
+            this.lnkHp.Location = new System.Drawing.Point(12, 58);
             this.lnkHp.Name = "lnkHp";
             this.lnkHp.Size = new System.Drawing.Size(376, 17);
             this.lnkHp.TabIndex = 2;
@@ -55,7 +55,7 @@ namespace Smart_NET
             // 
             // btnOk
             // 
-            this.btnOk.Location = new System.Drawing.Point(323, 102);
+            this.btnOk.Location = new System.Drawing.Point(323, 84);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(65, 26);
             this.btnOk.TabIndex = 0;
@@ -67,7 +67,7 @@ namespace Smart_NET
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(400, 138);
+            this.ClientSize = new System.Drawing.Size(400, 120);
             this.Controls.Add(this.lnkHp);
             this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.btnOk);
