@@ -9,6 +9,8 @@ using Xunit;
 
 namespace Smart_NET.Tests
 {
+    // TestEnv.Init's HOME does not reach Mono's registry (Mono reads HOME once at start-up), so
+    // these tests put back the registry values they change.
     public class OptionTests
     {
         [Fact]
@@ -16,6 +18,7 @@ namespace Smart_NET.Tests
         {
             TestEnv.Init();
             PrgEnv.GetRegAll();
+            int intLanguageOld = PrgEnv.intLanguage;
             using (frmMain fMain = new frmMain())
             {
                 fMain.Show();
@@ -28,7 +31,7 @@ namespace Smart_NET.Tests
                 Assert.Equal(1, PrgEnv.intLanguage);
                 fMain.LanguageSet();
                 Assert.Equal("ファイル(&F)", TestEnv.Field<ToolStripMenuItem>(fMain, "fileToolStripMenuItem").Text);
-                PrgEnv.intLanguage = 0;
+                PrgEnv.intLanguage = intLanguageOld;
                 PrgEnv.SetRegLanguage();
                 fMain.Close();
             }
@@ -38,6 +41,8 @@ namespace Smart_NET.Tests
         public void OptConvOkStoresSwitchAndLetterPinTableAndShowsThemAgain()
         {
             TestEnv.Init();
+            PrgEnv.GetRegOptAPinConv();
+            bool bolOld = PrgEnv.bolOptAPinConv;
             PrgEnv.bolOptAPinConv = false;
             frmOptConv f = new frmOptConv();
             f.Show();
@@ -62,12 +67,16 @@ namespace Smart_NET.Tests
                 Assert.Equal(new object[] { "VCC", "A", "1" }, new object[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value });
                 fAgain.Close();
             }
+            PrgEnv.bolOptAPinConv = bolOld;
+            PrgEnv.SetRegOptAPinConv();
         }
 
         [Fact]
         public void OptTestOkStoresTestPinsAsTypedAndShowsThemAgain()
         {
             TestEnv.Init();
+            PrgEnv.GetRegOptTestPin();
+            string strOld = PrgEnv.strOptTestPin;
             frmOptTest f = new frmOptTest();
             f.Show();
             TestEnv.Field<TextBox>(f, "txtTestPin").Text = "TP1,TP2 ";
@@ -82,6 +91,8 @@ namespace Smart_NET.Tests
                 Assert.Equal("TP1,TP2 ", TestEnv.Field<TextBox>(fAgain, "txtTestPin").Text);
                 fAgain.Close();
             }
+            PrgEnv.strOptTestPin = strOld;
+            PrgEnv.SetRegOptTestPin();
         }
 
         [Fact]
@@ -134,6 +145,7 @@ namespace Smart_NET.Tests
             PrgEnv.intLicenseSw = 0;
             PrgEnv.intLicenseVer = 0;
             PrgEnv.intLicenseDt = 0;
+            object[] objRegOld = { RegValue("License13"), RegValue("Code13") };
             try
             {
                 using (frmPass f = new frmPass())
@@ -143,19 +155,21 @@ namespace Smart_NET.Tests
                     TestEnv.Call(f, "btnOk_Click", null, EventArgs.Empty);
                     Assert.True(f.Visible);
                     Assert.Equal(new[] { 0, 0, 0 }, new[] { PrgEnv.intLicenseSw, PrgEnv.intLicenseVer, PrgEnv.intLicenseDt });
-                    RegistryKey data = Registry.CurrentUser.OpenSubKey("Software\\SmartNet\\use", false);
-                    if (data != null)
-                    {
-                        Assert.Null(data.GetValue("License13"));
-                        Assert.Null(data.GetValue("Code13"));
-                        data.Close();
-                    }
+                    Assert.Equal(objRegOld, new[] { RegValue("License13"), RegValue("Code13") });
                     return TestEnv.Field<Label>(f, "lblMsg").Text;
                 }
             }
             finally
             {
                 PrgEnv.strPostUrl = strUrlOld;
+            }
+        }
+
+        private static object RegValue(string strName)
+        {
+            using (RegistryKey data = Registry.CurrentUser.OpenSubKey("Software\\SmartNet\\use", false))
+            {
+                return data == null ? null : data.GetValue(strName);
             }
         }
 
