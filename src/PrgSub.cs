@@ -167,7 +167,7 @@ namespace Smart_NET
 		public static int[]			intPrimeForm			= new int[]{ 0, 3, 19, 20, 32, 35, 75, 85, 100 };	// 体験版で使えるフォーマット番号
 		public static int[]			intGroupNo				= new int[]{ 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };	// グループ番号
 		public static string[]		strGroupIdx				= new string[]{	// グループのフォーマット番号 (目印で見分けられないもの)
-																				"19,95", "60,90", "18,3,38", "7,87", "50,20", "39,41", "46,42", "11,37", "82,51", "2,91"
+																				"19,95", "60,90", "3,18,38", "7,87", "50,20", "39,41", "46,42", "11,37", "82,51", "2,91"
 																			};
 
 		//↓リスト
@@ -359,7 +359,7 @@ namespace Smart_NET
 			if (Eq(arlUp, "$NET") && Eq(arlUp, "$END"))
 			{
 				if (Rx(arlUp, @"^\S+:,")) return "25";
-				if (Ct(arlUp, ";")) return "18,3,38";
+				if (Ct(arlUp, ";")) return "3,18,38";
 				if (Ct(arlUp, ":")) return "25";
 			}
 			if (Eq(arlUp, "NET LIST:")) return "10";
@@ -374,7 +374,8 @@ namespace Smart_NET
 			if (Sw(arlUp, "{$V") || Sw(arlUp, "*{POST") || Ct(arlUp, "NO LAYER MANAGEMENT NETLIST")) return "12";
 			if (Ct(arlUp, "WAVE CORPORATION") || (Sw(arlUp, "=== ") && Ct(arlUp, "PIN - ["))) return "17";
 			if (Sw(arlUp, "%PCAD(NLT)")) return "50";
-			if (Eq(arlUp, "PARTS") && Eq(arlUp, "NETS"))
+			if (Ct(arlUp, "P-CAD(ALT)")) return "20";
+			if (Eq(arlUp, "NETS") && (Eq(arlUp, "PARTS") || Eq(arlUp, "%END")))
 			{
 				if (Eq(arlUp, "%END")) return "20";
 				return "50,20";

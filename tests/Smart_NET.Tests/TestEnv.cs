@@ -9,8 +9,9 @@ using System.Windows.Forms;
 namespace Smart_NET.Tests
 {
     /// <summary>
-    /// Points HOME (where Mono keeps the registry) at a temporary folder before any settings are
-    /// touched, and gives the tests reflective access to the forms' private members.
+    /// Starts the tests on a fresh machine's settings: the test host's HOME (test.runsettings) holds
+    /// the registry Mono uses, and it is emptied before the first test touches it. Also gives the
+    /// tests reflective access to the forms' private members.
     /// </summary>
     internal static class TestEnv
     {
@@ -20,10 +21,14 @@ namespace Smart_NET.Tests
         {
             if (bolInit) return;
             bolInit = true;
-            string strHome = Path.Combine(Path.GetTempPath(), "smartnet-test-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strHome);
-            Environment.SetEnvironmentVariable("HOME", strHome);
-            Directory.SetCurrentDirectory(strHome);
+            string strHome = Environment.GetEnvironmentVariable("HOME") ?? "";
+            if (strHome.EndsWith("smartnet-test-home") && Directory.Exists(Path.Combine(strHome, ".mono")))
+            {
+                Directory.Delete(Path.Combine(strHome, ".mono"), true);
+            }
+            string strWork = Path.Combine(Path.GetTempPath(), "smartnet-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strWork);
+            Directory.SetCurrentDirectory(strWork);
         }
 
         public static string Sample(string strName)
