@@ -189,14 +189,261 @@ namespace Smart_NET
 		*	比較 (issue 6)
 		***********************************/
 
+		// PrgEnv.strOptTestPin のテストピン (ref.pin のカンマ区切り) を両方のネットから除き、結果を arlTestPinLog に1行残す
 		public static void CompTestPinExclusion()
 		{
-			throw new NotImplementedException("issue 6: comparison");
+			try
+			{
+				string[] strTest = ParmSplitStr(PrgEnv.strOptTestPin, ",");
+				if (strTest.Length == 0)
+				{
+					return;
+				}
+				Hashtable htbTest = new Hashtable();
+				foreach (string strP in strTest)
+				{
+					htbTest[CompKey(strP)] = strP;
+				}
+				int intCnt1 = CompTestPinRemove(arlObjNetLine, htbTest);
+				int intCnt2 = CompTestPinRemove(arlObjNetLine2, htbTest);
+				string strCnt = intCnt1.ToString() + ", ";
+				switch (PrgEnv.intLanguage)
+				{
+					case 1:
+						strCnt = "テストPINを除外しました (ファイル1=" + strCnt + "ファイル2=";
+						break;
+					case 2:
+						strCnt = "测试PIN已除外 (文件1=" + strCnt + "文件2=";
+						break;
+					case 3:
+						strCnt = "테스트 PIN을 제외했습니다 (파일1=" + strCnt + "파일2=";
+						break;
+					default:
+						strCnt = "Test PIN was excluded (File1=" + strCnt + "File2=";
+						break;
+				}
+				arlTestPinLog.Add(strCnt + intCnt2.ToString() + ") : " + String.Join(",", strTest));
+			}
+			catch{ intErrorTrap = 10600;}
 		}
 
+		// arlObjNetLine (ファイル1) と arlObjNetLine2 (ファイル2) を比較し arlCompLog と bolCmpSeihi を作る
+		// ネットの対応: 同名 (intCmpNetPinSame 0 では後回し)、次にピン (1:全ピン一致 2/0:1ピン以上一致)
 		public static void FormComp()
 		{
-			throw new NotImplementedException("issue 6: comparison");
+			try
+			{
+				arlCompLog.Clear();
+				bolCmpSeihi = true;
+				ArrayList arlNet1 = CompNetList(arlObjNetLine);
+				ArrayList arlNet2 = CompNetList(arlObjNetLine2);
+				int[] intPair = new int[arlNet1.Count];
+				bool[] bolUsed = new bool[arlNet2.Count];
+				for (int i = 0; i < intPair.Length; i++)
+				{
+					intPair[i] = -1;
+				}
+				if (PrgEnv.intCmpNetPinSame != 0)
+				{
+					CompPairName(arlNet1, arlNet2, intPair, bolUsed);
+				}
+				CompPairPin(arlNet1, arlNet2, intPair, bolUsed);
+				CompPairName(arlNet1, arlNet2, intPair, bolUsed);
+				for (int i = 0; i < arlNet1.Count; i++)
+				{
+					CompNetOut((string[])arlNet1[i], intPair[i] < 0 ? null : (string[])arlNet2[intPair[i]]);
+				}
+				for (int j = 0; j < arlNet2.Count; j++)
+				{
+					if (!bolUsed[j])
+					{
+						CompNetOut(null, (string[])arlNet2[j]);
+					}
+				}
+			}
+			catch{ intErrorTrap = 10601;}
+		}
+
+		// 大文字小文字を区別しない設定なら大文字にそろえる
+		private static string CompKey(string s)
+		{
+			return PrgEnv.bolCmpAlbDst ? s : s.ToUpper();
+		}
+
+		// テストピンを除いた行に置き換え、除いた数を返す
+		private static int CompTestPinRemove(ArrayList arlNet, Hashtable htbTest)
+		{
+			int intCnt = 0;
+			for (int i = 0; i < arlNet.Count; i++)
+			{
+				string[] strF = ((string)arlNet[i]).Split(',');
+				StringBuilder sb = new StringBuilder(strF[0]);
+				for (int j = 1; j < strF.Length; j++)
+				{
+					if (htbTest.Contains(CompKey(strF[j].Trim())))
+					{
+						intCnt++;
+					}
+					else
+					{
+						sb.Append("," + strF[j]);
+					}
+				}
+				arlNet[i] = sb.ToString();
+			}
+			return intCnt;
+		}
+
+		// ネット行を string[] {ネット名, ピン...} にする (空・重複ピンは除き、ピンの無いネットは捨てる)
+		private static ArrayList CompNetList(ArrayList arlNet)
+		{
+			ArrayList arlRet = new ArrayList();
+			foreach (string strLine in arlNet)
+			{
+				string[] strF = strLine.Split(',');
+				ArrayList arlOne = new ArrayList();
+				Hashtable htbPin = new Hashtable();
+				arlOne.Add(strF[0].Trim());
+				for (int j = 1; j < strF.Length; j++)
+				{
+					string strP = strF[j].Trim();
+					if (strP != "" && !htbPin.Contains(CompKey(strP)))
+					{
+						htbPin[CompKey(strP)] = strP;
+						arlOne.Add(strP);
+					}
+				}
+				if (arlOne.Count > 1)
+				{
+					arlRet.Add((string[])arlOne.ToArray(typeof(string)));
+				}
+			}
+			return arlRet;
+		}
+
+		// 未対応のネットを同じ名前で対応させる
+		private static void CompPairName(ArrayList arlNet1, ArrayList arlNet2, int[] intPair, bool[] bolUsed)
+		{
+			Hashtable htbName = new Hashtable();
+			for (int j = 0; j < arlNet2.Count; j++)
+			{
+				string strK = CompKey(((string[])arlNet2[j])[0]);
+				if (!bolUsed[j] && !htbName.Contains(strK))
+				{
+					htbName[strK] = j;
+				}
+			}
+			for (int i = 0; i < arlNet1.Count; i++)
+			{
+				string strK = CompKey(((string[])arlNet1[i])[0]);
+				if (intPair[i] < 0 && htbName.Contains(strK) && !bolUsed[(int)htbName[strK]])
+				{
+					intPair[i] = (int)htbName[strK];
+					bolUsed[intPair[i]] = true;
+				}
+			}
+		}
+
+		// 未対応のネットを共通ピンの最も多い相手と対応させる (intCmpNetPinSame 1 はピンが全部同じときだけ)
+		private static void CompPairPin(ArrayList arlNet1, ArrayList arlNet2, int[] intPair, bool[] bolUsed)
+		{
+			Hashtable htbPin = new Hashtable();
+			for (int j = 0; j < arlNet2.Count; j++)
+			{
+				string[] strN2 = (string[])arlNet2[j];
+				for (int k = 1; k < strN2.Length && !bolUsed[j]; k++)
+				{
+					if (!htbPin.Contains(CompKey(strN2[k])))
+					{
+						htbPin[CompKey(strN2[k])] = j;
+					}
+				}
+			}
+			for (int i = 0; i < arlNet1.Count; i++)
+			{
+				string[] strN1 = (string[])arlNet1[i];
+				Hashtable htbHit = new Hashtable();
+				int intBest = -1;
+				int intBestCnt = 0;
+				for (int k = 1; k < strN1.Length && intPair[i] < 0; k++)
+				{
+					object objJ = htbPin[CompKey(strN1[k])];
+					if (objJ != null && !bolUsed[(int)objJ])
+					{
+						int intCnt = (htbHit.Contains(objJ) ? (int)htbHit[objJ] : 0) + 1;
+						htbHit[objJ] = intCnt;
+						if (intCnt > intBestCnt)
+						{
+							intBest = (int)objJ;
+							intBestCnt = intCnt;
+						}
+					}
+				}
+				if (intBest >= 0 && (PrgEnv.intCmpNetPinSame != 1 ||
+					(intBestCnt == strN1.Length - 1 && intBestCnt == ((string[])arlNet2[intBest]).Length - 1)))
+				{
+					intPair[i] = intBest;
+					bolUsed[intBest] = true;
+				}
+			}
+		}
+
+		// 1ネット分の N/S/1/2 行を intCmpLayoutMode (1:一致のみ 2:不一致のみ) に従って arlCompLog に足す
+		// 空の "1"/"2" はそのファイルにネットが無いこと。ネット名の違いは intCmpNetPinSame 0 以外で不一致
+		private static void CompNetOut(string[] strN1, string[] strN2)
+		{
+			Hashtable htb1 = new Hashtable();
+			Hashtable htb2 = new Hashtable();
+			ArrayList arlS = new ArrayList();
+			ArrayList arl1 = new ArrayList();
+			ArrayList arl2 = new ArrayList();
+			for (int k = 1; strN1 != null && k < strN1.Length; k++)
+			{
+				htb1[CompKey(strN1[k])] = strN1[k];
+			}
+			for (int k = 1; strN2 != null && k < strN2.Length; k++)
+			{
+				htb2[CompKey(strN2[k])] = strN2[k];
+				if (!htb1.Contains(CompKey(strN2[k])))
+				{
+					arl2.Add(strN2[k]);
+				}
+			}
+			for (int k = 1; strN1 != null && k < strN1.Length; k++)
+			{
+				(htb2.Contains(CompKey(strN1[k])) ? arlS : arl1).Add(strN1[k]);
+			}
+			bool bolName = strN1 != null && strN2 != null && CompKey(strN1[0]) == CompKey(strN2[0]);
+			bool bolSame = strN1 != null && strN2 != null && arl1.Count == 0 && arl2.Count == 0 &&
+				(bolName || PrgEnv.intCmpNetPinSame == 0);
+			if (!bolSame)
+			{
+				bolCmpSeihi = false;
+			}
+			if ((PrgEnv.intCmpLayoutMode == 1 && !bolSame) || (PrgEnv.intCmpLayoutMode == 2 && bolSame))
+			{
+				return;
+			}
+			if (strN1 == null)
+			{
+				arlCompLog.Add("N," + strN2[0]);
+			}
+			else
+			{
+				arlCompLog.Add("N" + strN1[0] + (strN2 == null || bolName ? "" : "," + strN2[0]));
+			}
+			if (arlS.Count > 0 && PrgEnv.intCmpLayoutMode != 2)
+			{
+				arlCompLog.Add("S" + String.Join(",", (string[])arlS.ToArray(typeof(string))));
+			}
+			if (strN1 == null || arl1.Count > 0)
+			{
+				arlCompLog.Add("1" + String.Join(",", (string[])arl1.ToArray(typeof(string))));
+			}
+			if (strN2 == null || arl2.Count > 0)
+			{
+				arlCompLog.Add("2" + String.Join(",", (string[])arl2.ToArray(typeof(string))));
+			}
 		}
 
 		/**********************************
