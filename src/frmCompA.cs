@@ -482,13 +482,16 @@ namespace Smart_NET
                 dataGridViewComp.Columns[2].HeaderText = ListFile1;
                 dataGridViewComp.Columns[3].HeaderText = ListFile2;
 
-                //----WARNINGS
-                Compare.arlWarning.Clear();
-                if (PrgEnv.intCmpLayoutMode == 0 || PrgEnv.intCmpLayoutMode == 3)
+                //----WARNINGS (a loaded result, intMode 1, keeps the warnings CompDatRead read)
+                if (intMode == 0)
                 {
-                    Compare.Warning();
+                    Compare.arlWarning.Clear();
+                    if (PrgEnv.intCmpLayoutMode == 0 || PrgEnv.intCmpLayoutMode == 3)
+                    {
+                        Compare.Warning();
+                    }
+                    Compare.WarningExc();
                 }
-                Compare.WarningExc();
                 if (Compare.arlWarning.Count > 0)
                 {
                     // Warnings override the greying applied for layouts 1 and 2, so the warning

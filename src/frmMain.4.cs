@@ -709,13 +709,12 @@ public partial class frmMain : System.Windows.Forms.Form
   }
 
   /// <summary>
-  /// Prepares compare file 2 with pin modes 3 and 4 and check mode 3. It also resets
-  /// strEarthJoint1, not a file-2 field.
+  /// Prepares compare file 2 with pin modes 3 and 4 and check mode 3.
   /// </summary>
   private bool NetListComp2() 
   {
     try {
-      Compare.strEarthJoint1 = "";
+      Compare.strEarthJoint2 = "";
       if (PrgEnv.bolEarthEnable == true) {
         Compare.EarthJoint(1) ;
       }
