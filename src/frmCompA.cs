@@ -2637,13 +2637,16 @@ namespace Smart_NET
                             strRes += JPNPinSuu + " = " + PrgSub.intFile2PinSuu.ToString() + "</td></tr>";
                             rt.WriteLine(strRes + "</table></td></tr></table>");
 
-                            //---- Warning出力
-                            Compare.arlWarning.Clear();
-                            if (PrgEnv.intCmpLayoutMode == 0 || PrgEnv.intCmpLayoutMode == 3)
+                            //---- Warning出力 (the same warnings as Load: rebuilt for a new result, as read for a loaded one)
+                            if (intMode == 0)
                             {
-                                strRes = "";
+                                Compare.arlWarning.Clear();
+                                if (PrgEnv.intCmpLayoutMode == 0 || PrgEnv.intCmpLayoutMode == 3)
+                                {
+                                    Compare.Warning();
+                                }
+                                Compare.WarningExc();
                             }
-                            Compare.WarningExc();
                             if (Compare.arlWarning.Count > 0)
                             {
                                 rt.WriteLine(

@@ -20,6 +20,7 @@ namespace Smart_NET.Tests
         {
             TestEnv.Init();
             PrgEnv.GetRegAll();
+            PrgEnv.intLanguage = 0;
             PrgEnv.intCmpLayoutMode = 0;
             PrgEnv.intCmpNetPinSame = 1;
             PrgEnv.bolCmpAlbDst = true;
