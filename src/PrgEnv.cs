@@ -1153,7 +1153,7 @@ namespace Smart_NET
 				string datPath;
 				string strPath = strCmpTxOutFilePath;
 				if (strPath == "") { strPath = System.IO.Directory.GetCurrentDirectory(); }
-				datPath = Path.Combine(strPath, "SmartNetAPin.dat");
+				datPath = strPath+"\\"+"SmartNetAPin.dat";
 				StreamWriter writer = new StreamWriter(datPath, false, Encoding.GetEncoding("SHIFT-JIS"));
 				for(int j=0; j<arlAPinData.Count; j++){
 					writer.WriteLine((string)arlAPinData[j]);
@@ -1171,7 +1171,7 @@ namespace Smart_NET
 				string strPath = strCmpTxOutFilePath;
 				arlAPinData.Clear();
 				if (strPath == "") { strPath = System.IO.Directory.GetCurrentDirectory(); }
-				datPath = Path.Combine(strPath, "SmartNetAPin.dat");
+				datPath = strPath+"\\"+"SmartNetAPin.dat";
 				if(System.IO.File.Exists(datPath) == false) return;
 				StreamReader sr = new StreamReader(datPath, Encoding.GetEncoding("SHIFT-JIS"));
 				while ((inBuf = sr.ReadLine()) != null){				// 内容を1行ずつ出力する
@@ -1876,7 +1876,7 @@ namespace Smart_NET
 				string datPath;
 				string strPath = strCmpTxOutFilePath;
 				if (strPath == "") { strPath = System.IO.Directory.GetCurrentDirectory(); }
-				datPath = Path.Combine(strPath, "SmartNetSubst.dat");
+				datPath = strPath+"\\"+"SmartNetSubst.dat";
 				StreamWriter writer = new StreamWriter(datPath, false, Encoding.GetEncoding("SHIFT-JIS"));
 				for(int j=0; j<arlSubstData.Count; j++){
 					writer.WriteLine((string)arlSubstData[j]);
@@ -1894,7 +1894,7 @@ namespace Smart_NET
 				string strPath = strCmpTxOutFilePath;
 				arlSubstData.Clear();
 				if (strPath == "") { strPath = System.IO.Directory.GetCurrentDirectory(); }
-				datPath = Path.Combine(strPath, "SmartNetSubst.dat");
+				datPath = strPath+"\\"+"SmartNetSubst.dat";
 				if(System.IO.File.Exists(datPath) == false) return;
 				StreamReader sr = new StreamReader(datPath, Encoding.GetEncoding("SHIFT-JIS"));
 				while ((inBuf = sr.ReadLine()) != null){				// 内容を1行ずつ出力する
