@@ -1168,6 +1168,7 @@ namespace Smart_NET
             // 
             // pnlUniteFile
             // 
+            this.pnlUniteFile.AllowDrop = true;
             this.pnlUniteFile.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlUniteFile.Controls.Add(this.cmbUntForm);
             this.pnlUniteFile.Controls.Add(this.lblUnt6);
@@ -1221,6 +1222,7 @@ namespace Smart_NET
             this.txtUntFileName.Name = "txtUntFileName";
             this.txtUntFileName.Size = new System.Drawing.Size(255, 19);
             this.txtUntFileName.TabIndex = 4;
+            this.txtUntFileName.TextChanged += new System.EventHandler(this.txtUntFileName_TextChanged);
             // 
             // lblUnt5
             // 

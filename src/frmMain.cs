@@ -158,6 +158,21 @@ namespace Smart_NET
         public frmMain()
         {
             InitializeComponent();
+            // Mono raises no TextChanged when the selection of a DropDownList combo changes, so
+            // there the format combos run their TextChanged handlers on SelectedIndexChanged.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                cmbSrcForm.SelectedIndexChanged += new System.EventHandler(this.cmbSrcForm_TextChanged);
+                cmbDstForm.SelectedIndexChanged += new System.EventHandler(this.cmbDstForm_TextChanged);
+                cmbCmpForm1.SelectedIndexChanged += new System.EventHandler(this.cmbCmpForm1_TextChanged);
+                cmbCmpForm2.SelectedIndexChanged += new System.EventHandler(this.cmbCmpForm2_TextChanged);
+                cmbUntForm1.SelectedIndexChanged += new System.EventHandler(this.cmbUntForm1_TextChanged);
+                cmbUntForm2.SelectedIndexChanged += new System.EventHandler(this.cmbUntForm2_TextChanged);
+                cmbUntForm.SelectedIndexChanged += new System.EventHandler(this.cmbUntForm_TextChanged);
+                cmbSepForm.SelectedIndexChanged += new System.EventHandler(this.cmbSepForm_TextChanged);
+                cmbSepForm1.SelectedIndexChanged += new System.EventHandler(this.cmbSepForm1_TextChanged);
+                cmbSepForm2.SelectedIndexChanged += new System.EventHandler(this.cmbSepForm2_TextChanged);
+            }
         }
 
         private void frmMain_Load(object sender, EventArgs e)

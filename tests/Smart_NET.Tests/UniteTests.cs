@@ -11,6 +11,19 @@ namespace Smart_NET.Tests
         // boxes and other dialogs the chain opens are closed as they appear.
         internal static void RunChain(frmMain f)
         {
+            Timer timClose = DialogCloser();
+            for (int intI = 0; intI < 20 && PrgSub.intThreadPrc != 0; intI++)
+            {
+                if (Convert.thrConv != null) Convert.thrConv.Join();
+                TestEnv.Call(f, "timMain_Tick", null, EventArgs.Empty);
+                Application.DoEvents();
+            }
+            timClose.Stop();
+            Assert.Equal(0, PrgSub.intThreadPrc);
+        }
+
+        internal static Timer DialogCloser()
+        {
             Timer timClose = new Timer();
             timClose.Interval = 200;
             timClose.Tick += delegate
@@ -21,14 +34,7 @@ namespace Smart_NET.Tests
                 }
             };
             timClose.Start();
-            for (int intI = 0; intI < 20 && PrgSub.intThreadPrc != 0; intI++)
-            {
-                if (Convert.thrConv != null) Convert.thrConv.Join();
-                TestEnv.Call(f, "timMain_Tick", null, EventArgs.Empty);
-                Application.DoEvents();
-            }
-            timClose.Stop();
-            Assert.Equal(0, PrgSub.intThreadPrc);
+            return timClose;
         }
 
         internal static frmMain MainWindow(int intMode)
@@ -96,6 +102,29 @@ namespace Smart_NET.Tests
             string strNets = string.Join(" ", (string[])PrgSub.arlObjNetLine.ToArray(typeof(string)));
             Assert.Contains("VCC,C1.1", strNets);
             Assert.Contains("GND,C1.2,R5.2", strNets);
+        }
+    
+        // A '+' of the user's own in a pin would be read as the tag: uniting refuses file 1 and
+        // file 2 such pins, and separating refuses a pin that splits on '+' into other than 1 or 3.
+        [Fact]
+        public void PlusInPinsRefusesUniteAndSeparation()
+        {
+            using (frmMain f = MainWindow(4))
+            {
+                Timer timClose = DialogCloser();
+                PrgSub.arlObjNetLine.Clear(); PrgSub.arlObjNetLine.Add("VCC,U1.8,R+1.1");
+                PrgSub.arlObjNetLineWork.Clear(); PrgSub.arlObjNetLineWork.Add("VCC,C1.1");
+                Assert.False((bool)TestEnv.Call(f, "NetListUnite1"));
+                PrgSub.arlObjNetLine.Clear(); PrgSub.arlObjNetLine.Add("VCC,U1.8");
+                PrgSub.arlObjNetLineWork.Clear(); PrgSub.arlObjNetLineWork.Add("VCC,C+1.1");
+                Assert.False((bool)TestEnv.Call(f, "NetListUnite1"));
+                PrgSub.arlObjNetLineWork.Clear(); PrgSub.arlObjNetLineWork.Add("VCC,C1.1");
+                Assert.True((bool)TestEnv.Call(f, "NetListUnite1"));
+                Assert.Equal("VCC,U1.8,+f2+C1.1", (string)PrgSub.arlObjNetLine[0]);
+                PrgSub.arlObjNetLine.Clear(); PrgSub.arlObjNetLine.Add("VCC,U1.8,+f2+C1.1,R1+x.1");
+                Assert.False((bool)TestEnv.Call(f, "NetListSep1"));
+                timClose.Stop();
+            }
         }
     }
 }
