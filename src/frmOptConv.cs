@@ -313,40 +313,9 @@ namespace Smart_NET
         {
             try
             {
-                string strNumberOnly = "0123456789";
                 if (dataGridViewPinNum.CurrentCell.ColumnIndex == 2)
                 {
-                    string strChkStr = (string)dataGridViewPinNum.CurrentCell.Value;
-                    if (strChkStr != null)
-                    {
-                        strChkStr = strChkStr.Trim();
-                        int i = 0;
-                        for (; i < strChkStr.Length; i++)
-                        {
-                            if (strNumberOnly.IndexOf(strChkStr.Substring(i, 1)) < 0)
-                            {
-                                break;
-                            }
-                        }
-                        if (i < strChkStr.Length)
-                        {
-                            switch (PrgEnv.intLanguage)
-                            {
-                                case 0:     // 英語
-                                    MessageBox.Show("It is not number.");
-                                    break;
-                                case 1:     // 日本語
-                                    MessageBox.Show("数字ではありません。");
-                                    break;
-                                case 2:     // 中国語
-                                    MessageBox.Show("不是数字。");
-                                    break;
-                                case 3:     // 韓国語
-                                    MessageBox.Show("숫자가 아닙니다.");
-                                    break;
-                            }
-                        }
-                    }
+                    frmPinNum.CellValueCheck((string)dataGridViewPinNum.CurrentCell.Value);
                 }
             }
             catch

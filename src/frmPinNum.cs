@@ -201,7 +201,7 @@ namespace Smart_NET
         /// As frmOption.CellValueCheck: after trimming, only ASCII digits (or nothing). Shows
         /// "It is not number." and returns false otherwise.
         /// </summary>
-        private bool CellValueCheck(string strChkStr)
+        internal static bool CellValueCheck(string strChkStr)
         {
             if (strChkStr == null || strChkStr.Trim() == "" || PrgSub.IsDigit1byte(strChkStr.Trim()))
             {
