@@ -434,8 +434,8 @@ namespace Smart_NET
 			if (Most(arlUp, @"^[^:]*(:[^:]*){9};$")) return "8";
 			if (Eq(arlUp, "NET") && Eq(arlUp, "$END")) return "6";
 			if (Rx(arlUp, @"\)-\S+,$") && Most(arlUp, @"^(\S+|\S+\s+\(.*\)-\S+,?)$")) return "105";
-			if (Most(arlUp, @"^\S+\s+\S+\s+\S+$")) return "2,91";
-			if (Most(arlUp, @"^(\S+\s+\S+\s+\S+)(\s+\S+\s+\S+\s+\S+)+$")) return "91";
+			if (Most(arlUp, @"^\S+\s+[A-Z]+\d\S*\s+\S+$")) return "2,91";
+			if (Most(arlUp, @"^(\S+\s+[A-Z]+\d\S*\s+\S+)(\s+\S+\s+[A-Z]+\d\S*\s+\S+)+$")) return "91";
 			if (Most(arlUp, @"^\S+(\s+(\S+|\?))+\s+\S+$") && Ct(arlUp, " ? ")) return "80";
 			if (Most(arlUp, @"[A-Z]+\d+-\w+")) return "21";
 			return "";

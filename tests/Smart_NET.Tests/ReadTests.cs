@@ -85,7 +85,7 @@ namespace Smart_NET.Tests
         public void PlainTextIsNoNetlist()
         {
             string strFile = Path.Combine(Path.GetTempPath(), "smartnet-plain.txt");
-            File.WriteAllText(strFile, "This is a letter.\r\nIt holds no netlist at all, only words.\r\n");
+            File.WriteAllText(strFile, "Dear reader, this is a plain letter without any netlist in it.\r\n");
             Assert.Equal(-1, ReadSlot(0, strFile));
         }
 
