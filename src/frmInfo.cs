@@ -129,7 +129,14 @@ namespace Smart_NET
         {
             try
             {
-                Process.Start(PrgSub.strHpUrl);
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    Process.Start("xdg-open", PrgSub.strHpUrl);
+                }
+                else
+                {
+                    Process.Start(PrgSub.strHpUrl);
+                }
             }
             catch
             {
