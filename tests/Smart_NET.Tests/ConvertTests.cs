@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.Windows.Forms;
 using System.IO;
 using Xunit;
 
@@ -67,6 +69,29 @@ namespace Smart_NET.Tests
                 }
             }
             Assert.Equal("", strFail);
+        }
+    
+        // In the trial a destination outside intPrimeForm is refused before anything is read or written.
+        [Fact]
+        public void TrialRefusesFormatsOutsideThePrimeList()
+        {
+            string strOut = TempFile("03-02.net");
+            File.Delete(strOut);
+            using (frmMain f = UniteTests.MainWindow(1))
+            {
+                PrgEnv.intLicenseVer = 0;
+                PrgEnv.intLicenseDt = 0;
+                TestEnv.Field<TextBox>(f, "txtSrcFileName").Text = TestEnv.Sample("03.txt");
+                f.SrcFileRead();
+                UniteTests.RunChain(f);
+                TestEnv.Field<ComboBox>(f, "cmbDstForm").SelectedIndex = (int)PrgSub.htbFormToLstIdx[PrgSub.strIdxToForm[2]];
+                TestEnv.Field<TextBox>(f, "txtDstFileName").Text = strOut;
+                Timer timClose = UniteTests.DialogCloser();
+                TestEnv.Call(f, "btnHenkan_Click", null, EventArgs.Empty);
+                timClose.Stop();
+                Assert.Equal(0, PrgSub.intThreadPrc);
+            }
+            Assert.False(File.Exists(strOut));
         }
     }
 }
