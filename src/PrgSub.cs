@@ -526,13 +526,9 @@ namespace Smart_NET
 			return typeof(Convert).GetMethod(strName, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
 		}
 
-		// 変換スレッドを起動する (実行中のスレッドは終わるまで待つ)
+		// 変換スレッドを起動する (呼び出し側が実行中のスレッドの終わりを待ってから)
 		private static void ConvThreadStart(System.Reflection.MethodInfo mtdConv, int intNextPrc)
 		{
-			if (Convert.thrConv != null && Convert.thrConv.IsAlive)
-			{
-				Convert.thrConv.Join();
-			}
 			intThreadPrc = intNextPrc;
 			if (mtdConv == null)
 			{
