@@ -16,6 +16,8 @@ namespace Smart_NET
         // The document's own print controller. Mono's preview replaces it with its preview
         // controller and leaves that in place, so printing from here, a later preview or
         // printDocument1.Print() would only render previews again; it is put back for those.
+        // Mono's preview also keeps a controller that a print dialog's OK left wrapped for its
+        // status dialog, and prints with it, so the document previews without one.
         private PrintController prcDocument = null;
 
         public SelectPrintPreviewDialog()
@@ -55,6 +57,7 @@ namespace Smart_NET
             if (this.Document != null)
             {
                 prcDocument = this.Document.PrintController;
+                this.Document.PrintController = null;
             }
             base.OnLoad(e);
         }

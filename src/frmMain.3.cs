@@ -35,7 +35,7 @@ namespace Smart_NET
 		/// Set once, so the licence expiry check runs at most once per process.
 		/// </summary>
 		private static bool bolLimChk = false;
-		private static string strLicLimMsg;
+		private static string strLicLimMsg = "";
 		
 		/// <summary>
 		/// Turns the selected list position into a format index. The combo index is matched to a

@@ -33,7 +33,7 @@ namespace Smart_NET.Tests
 
         public static string Sample(string strName)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", strName);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample_netlist", strName);
         }
 
         public static T Field<T>(object obj, string strName)
