@@ -1248,5 +1248,19 @@ namespace Smart_NET
 		{
 			return PrgEnv.StrDecryptStd(str, key);
 		}
+
+		// ホームページを開く。MonoのProcess.Start(url)はアドレスを実行しようとするので、
+		// そこではデスクトップのURLオープナー(xdg-open)に渡す
+		public static void HpOpen()
+		{
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				System.Diagnostics.Process.Start("xdg-open", strHpUrl);
+			}
+			else
+			{
+				System.Diagnostics.Process.Start(strHpUrl);
+			}
+		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -129,14 +128,7 @@ namespace Smart_NET
         {
             try
             {
-                if (Type.GetType("Mono.Runtime") != null)
-                {
-                    Process.Start("xdg-open", PrgSub.strHpUrl);
-                }
-                else
-                {
-                    Process.Start(PrgSub.strHpUrl);
-                }
+                PrgSub.HpOpen();
             }
             catch
             {

@@ -283,16 +283,7 @@ namespace Smart_NET
         {
             try
             {
-                // Mono's Process.Start(url) runs the address itself as a program, so there the
-                // desktop's URL opener is started with it.
-                if (Type.GetType("Mono.Runtime") != null)
-                {
-                    Process.Start("xdg-open", PrgSub.strHpUrl);
-                }
-                else
-                {
-                    Process.Start(PrgSub.strHpUrl);
-                }
+                PrgSub.HpOpen();
             }
             catch
             {
