@@ -717,7 +717,7 @@ namespace Smart_NET
                                                 // The net row pads the name to 55 bytes. Then come
                                                 // two file columns of 8 and 7 bytes, where strCmpN
                                                 // marks the file that lacks the net.
-                                                strBldLin2.Append(new String(' ', 55 - intMoji));
+                                                strBldLin2.Append(new String(' ', Math.Max(0, 55 - intMoji)));
                                                 if (intPinMode == 1)
                                                 {
                                                     strBldLin2.Append(strCmpN);
@@ -983,7 +983,7 @@ namespace Smart_NET
                             strBldLin2.Length = 0;
                             strBldLin2.Append(strOldNet);
                             intMoji = enc.GetByteCount(strOldNet);
-                            strBldLin2.Append(new String(' ', 55 - intMoji));
+                            strBldLin2.Append(new String(' ', Math.Max(0, 55 - intMoji)));
                             if (intPinMode == 1)
                             {
                                 strBldLin2.Append(strCmpN);
@@ -2120,8 +2120,8 @@ namespace Smart_NET
                         break;
                 }
                 // Each '\r'-separated group is a comma list of nets, and the groups are joined by
-                // ",". In this file-1 loop each name is appended before the "(=" and "," checks,
-                // which is the reverse of the file-2 loop.
+                // ",". In this file-1 loop each name is appended after the "(=" and "," checks,
+                // as in the file-2 loop.
                 strCmpAddW = "";
                 if (strEarthJoint1 != "")
                 {
@@ -2136,7 +2136,6 @@ namespace Smart_NET
                         strArrEarthClud = strArrEarthJouken[intI].Split(',');
                         for (intJ = 0; intJ < strArrEarthClud.Length; intJ++)
                         {
-                            strCmpAddW = strCmpAddW + strArrEarthClud[intJ];
                             if (intJ == 1)
                             {
                                 strCmpAddW = strCmpAddW + "(=";
@@ -2145,6 +2144,7 @@ namespace Smart_NET
                             {
                                 strCmpAddW = strCmpAddW + ",";
                             }
+                            strCmpAddW = strCmpAddW + strArrEarthClud[intJ];
                         }
                         strCmpAddW = strCmpAddW + ")";
                     }
