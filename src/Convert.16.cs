@@ -155,8 +155,7 @@ namespace Smart_NET
 						// パーツ名とピン名に分離
 						String[] strParts = strWork[j].Split(new Char[]{'.'});
 						// Entries without a dot are skipped. If the last entry is the one skipped,
-						// the line is never added, because only the final entry adds it with the
-						// closing ".".
+						// the trailing ", " is replaced by the closing "." after the loop.
 						if (strParts.Length >= 2)
 						{
 							strLine += strParts[0];
@@ -173,6 +172,10 @@ namespace Smart_NET
 								PrgSub.arlConvLine.Add(strLine);
 							}
 						}
+					}
+					if (strLine.EndsWith(", "))
+					{
+						PrgSub.arlConvLine.Add(strLine.Substring(0, strLine.Length - 2) + ".");
 					}
 				}
 			}
