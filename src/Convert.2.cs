@@ -251,9 +251,8 @@ namespace Smart_NET {
                     if (intI2 >= 0 && strIn.Length > intI2 + 1) {
                         strParm = strIn.Substring(intI2 + 1);
                         string[] strParmS = strParm.Split(new char[] {','});
-                        // At least three fields are required, but field 12 is read further down. A
-                        // record with 3 to 12 fields throws, which the catch turns into code
-                        // 12013.
+                        // At least three fields are required. Field 12 is read further down, so a
+                        // record with 3 to 12 fields adds no pin to the current symbol.
                         if (strParmS.Length >= 3) {
                             strNetN = strParmS[2].Trim();
                             if (!htNetHsh.Contains(strNetN)) {
@@ -264,8 +263,10 @@ namespace Smart_NET {
                             } else {
                                 htNetHsh[strNetN] = (string)htNetHsh[strNetN] + "," + strParmS[0].Trim();
                             }
-                            strSymN += "," + strParmS[2].Trim() + "." + strParmS[12].Trim();
-                            strSymL += "," + intPrint.ToString();
+                            if (strParmS.Length >= 13) {
+                                strSymN += "," + strParmS[2].Trim() + "." + strParmS[12].Trim();
+                                strSymL += "," + intPrint.ToString();
+                            }
                         }
                     }
                 }
