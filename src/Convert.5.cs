@@ -34,6 +34,7 @@ namespace Smart_NET {
 
                     if (spcNext[0] == '%') {
                         if (spcNext.ToUpper() == "%NET") {
+                            if (intStep == 2) strPrtPre = "";
                             intStep = 1;
                         }
                         if (spcNext.ToUpper() == "%PART") {
