@@ -537,14 +537,15 @@ namespace Smart_NET
                             {
                                 strSplit_000 = "";
                                 // Text before the first ';' is a new net name, and the text after
-                                // it holds pins. With ";+VRAM_D[0-127][0-127];" the name is empty,
-                                // so no net starts and the current net continues.
+                                // it holds pins. A line starting with ';', as in
+                                // ";+VRAM_D[0-127][0-127];", names the net between the first two ';'.
                                 if (strData.IndexOf(";") >= 0)
                                 {
                                     strSplitNet = strData.Split(new char[] { ';' });
                                     if (strSplitNet.Length >= 2)
                                     {
-                                        strTmp = strSplitNet[0].Trim(chrSpc);
+                                        int intNameIdx = (strSplitNet[0].Trim(chrSpc) == "" && strSplitNet.Length >= 3) ? 1 : 0;
+                                        strTmp = strSplitNet[intNameIdx].Trim(chrSpc);
                                         if (strTmp != "")
                                         {
                                             if (strNet != "")
@@ -555,7 +556,7 @@ namespace Smart_NET
                                             strNet = strTmp;
                                             strCom = intRefLinNum.ToString();
                                         }
-                                        strSplit_000 = strSplitNet[1];
+                                        strSplit_000 = strSplitNet[intNameIdx + 1];
                                     }
                                 }
                                 else
@@ -1211,12 +1212,19 @@ namespace Smart_NET
                             strDataTmp += strExtra;
                             continue;
                         }
+                        string strLineOnly = strExtra;
                         if (strDataTmp != "")
                         {
                             strExtra = strDataTmp + strExtra;
                             strDataTmp = "";
                         }
-                        string[] strSplitParm = ParmSplit(strExtra, ":", ";");
+                        // A line that holds a whole record is read alone, so header lines before
+                        // it are left out.
+                        string[] strSplitParm = ParmSplit(strLineOnly, ":", ";");
+                        if (strSplitParm.Length != 10)
+                        {
+                            strSplitParm = ParmSplit(strExtra, ":", ";");
+                        }
                         if (strSplitParm.Length != 10)
                         {
                             PrgSub.arlErrorLog.Add(intRef.ToString());
