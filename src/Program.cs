@@ -240,7 +240,7 @@ namespace Smart_NET
                 string strRead;
                 int i, j;
                 string strWk = "";
-                string strProWkRef = "";            // Protel 99 :PATTERN
+                string strProWkRef = null;          // Protel 99 :PATTERN
                 string strProWkVal;					// Protel 99 :VALUE
 				System.Collections.ArrayList arlParts = new System.Collections.ArrayList();
                 System.Collections.ArrayList arlNet = new System.Collections.ArrayList();
