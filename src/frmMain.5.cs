@@ -228,9 +228,9 @@ public partial class frmMain : System.Windows.Forms.Form
 			
 				if (a == DialogResult.Cancel)
 				{
-					// On Cancel this path re-enables btnHenkan and leaves btnUnite disabled. Every
-					// other exit in this method re-enables btnUnite.
-					btnHenkan.Enabled = true;
+					// On Cancel this path re-enables btnUnite, as every other exit in this
+					// method does.
+					btnUnite.Enabled = true;
 					return false;
 				}
 	
@@ -578,7 +578,7 @@ public partial class frmMain : System.Windows.Forms.Form
 		
 				if (a == DialogResult.Cancel)
 				{
-					btnHenkan.Enabled = true;
+					btnSeparation.Enabled = true;
 					return false;
 				}
 		
