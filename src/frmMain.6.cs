@@ -139,7 +139,7 @@ namespace Smart_NET
 
                     if (ret == System.Windows.Forms.DialogResult.Cancel)
                     {
-                        btnHenkan.Enabled = true;
+                        btnSeparation.Enabled = true;
 
                         return false;
                     }
