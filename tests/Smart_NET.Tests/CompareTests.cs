@@ -212,6 +212,27 @@ namespace Smart_NET.Tests
             }
             Assert.Equal("GND,AGND", Compare.strEarthJoint1);
             Assert.Equal("", Compare.strEarthJoint2);
+            Compare.Warning();
+            Assert.Contains("One point Earthing of File1.=>GND(=AGND)", Compare.arlWarning.ToArray());
+        }
+
+        // A net name longer than the report's 55-byte column still leaves the whole report.
+        [Fact]
+        public void LongNetNameKeepsTheLogWhole()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), "smartnet-log-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            PrgEnv.strCmpTxOutFilePath = strDir;
+            string strLong = new string('L', 60);
+            Comp(new[] { strLong + ",U1.1", "B,U2.1" }, new[] { strLong + ",U1.1", "B,U2.2" });
+            Compare.intCmpLayoutMode = 0;
+            Compare.CompLogWrite();
+            // The report's name is joined with '\', which Mono keeps in the file name.
+            string[] strLogs = Directory.GetFiles(strDir, "*.log");
+            if (strLogs.Length == 0) strLogs = Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(strDir) + "*.log");
+            string[] strLines = File.ReadAllLines(Assert.Single(strLogs));
+            Assert.Contains(strLines, strLine => strLine.StartsWith(strLong + " "));
+            Assert.Contains(strLines, strLine => strLine.StartsWith("B "));
         }
     }
 }

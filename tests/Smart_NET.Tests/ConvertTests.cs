@@ -71,6 +71,18 @@ namespace Smart_NET.Tests
             Assert.Equal("", strFail);
         }
     
+        // A last pin entry without a dot is left out, and its net is still written.
+        [Fact]
+        public void WriterKeepsANetEndingInADotlessPin()
+        {
+            ReadTests.ReadSlot(0, TestEnv.Sample("03.txt"));
+            PrgSub.arlObjNetLine.Clear();
+            PrgSub.arlObjNetLine.AddRange(new[] { "A,U1.1,R1.1", "C,U1.3,Y" });
+            string strOut = TempFile("dotless-51.net");
+            Assert.True(PrgSub.CnvWrite(51, strOut));
+            Assert.Equal("A,U1.1,R1.1 C,U1.3", ReadTests.ReadAs(strOut, 51));
+        }
+
         // In the trial a destination outside intPrimeForm is refused before anything is read or written.
         [Fact]
         public void TrialRefusesFormatsOutsideThePrimeList()

@@ -24,6 +24,18 @@ namespace Smart_NET.Tests
             return intForm;
         }
 
+        // Reads a file as the given format, as the chain does once the format is known.
+        internal static string ReadAs(string strFile, int intForm)
+        {
+            TestEnv.Init();
+            Assert.True(PrgSub.FormRead(0, strFile));
+            PrgSub.NetListToObj(0, intForm, 1);
+            if (Convert.thrConv != null) Convert.thrConv.Join();
+            PrgSub.NetListToObjAfter();
+            PrgSub.intThreadPrc = 0;
+            return string.Join(" ", (string[])PrgSub.arlObjNetLine.ToArray(typeof(string)));
+        }
+
         // Detection may ask with frmFormSel; the test accepts the preselected group row.
         internal static int FormKaisekiAnswering(int intSlot)
         {
@@ -79,6 +91,20 @@ namespace Smart_NET.Tests
             PrgSub.strPartsFileName = "";
             Assert.Equal(intForm, ReadSlot(1, TestEnv.Sample(strFile)));
             Assert.Equal(strFirstNet, (string)PrgSub.arlObjNetLine2[0]);
+        }
+
+        // Layouts each reader allows: ";name;" net heads (03), a pin record too short to hold a
+        // pin (12), parts before nets (39), and header lines before the first record (08).
+        [Theory]
+        [InlineData(3, "$PKG\r\nRES ! R0603 ; R1\r\n$NET\r\n;VCC;\r\nU1-8,R1-1,\r\n;OUT;\r\nU1-1,R1-2,\r\n$END\r\n", "VCC,U1.8,R1.1 OUT,U1.1,R1.2")]
+        [InlineData(12, "VCC (v,v,U1,,,,,,,,,,8\r\n/v,v,R1,,,,,,,,,,1\r\n/v,v,R2\r\nEND.\r\n", "VCC,U1.8,R1.1")]
+        [InlineData(39, "%PART\r\n\\R1\\ \\R0603\\\r\n%NET\r\n\\VCC\\ \\U1\\-\\8\\ \\R1\\-\\1\\\r\n", "VCC,U1.8,R1.1")]
+        [InlineData(8, "AMB_R_2003 @  1\r\n\"VCC\" : POWER : \"10k\" :: \"R1\" : \"1\" ::::;\r\n\"VCC\" : POWER : \"\" :: \"U1\" : \"8\" ::::;\r\n", "VCC,R1.1,U1.8")]
+        public void ReadsEveryNetOfTheReadersLayouts(int intForm, string strText, string strNets)
+        {
+            string strFile = Path.Combine(Path.GetTempPath(), "smartnet-layout-" + intForm + ".txt");
+            File.WriteAllText(strFile, strText);
+            Assert.Equal(strNets, ReadAs(strFile, intForm));
         }
 
         [Fact]

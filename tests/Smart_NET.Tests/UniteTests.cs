@@ -104,6 +104,28 @@ namespace Smart_NET.Tests
             Assert.Contains("GND,C1.2,R5.2", strNets);
         }
     
+        // Cancel at the pin-check dialog gives the button back, so the user can unite or separate again.
+        [Fact]
+        public void CancelAtThePinCheckGivesTheButtonBack()
+        {
+            using (frmMain f = MainWindow(4))
+            {
+                Timer timClose = DialogCloser();
+                string strStuck = "";
+                foreach (string strStep in new[] { "NetListUnite2", "NetListSep2", "NetListSep3" })
+                {
+                    PrgSub.arlErrorLog.Clear();
+                    PrgSub.arlObjNetLine.Clear();
+                    PrgSub.arlObjNetLine.AddRange(new[] { "N1,U1.1,U2.1", "N2,U1.1,R1.1" });
+                    Button btn = TestEnv.Field<Button>(f, strStep == "NetListUnite2" ? "btnUnite" : "btnSeparation");
+                    btn.Enabled = false;
+                    if ((bool)TestEnv.Call(f, strStep) || !btn.Enabled) strStuck += strStep + " ";
+                }
+                timClose.Stop();
+                Assert.Equal("", strStuck);
+            }
+        }
+
         // A '+' of the user's own in a pin would be read as the tag: uniting refuses file 1 and
         // file 2 such pins, and separating refuses a pin that splits on '+' into other than 1 or 3.
         [Fact]
