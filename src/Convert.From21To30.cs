@@ -230,16 +230,16 @@ namespace Smart_NET
 				int intBracket = 0;
 				string strNetList = "";
 				string strLineNum = "";
-				System.Collections.ArrayList osaFileLines = new System.Collections.ArrayList();
-				System.Collections.ArrayList osaPins = new System.Collections.ArrayList();
-				System.Collections.ArrayList osaNetNames = new System.Collections.ArrayList();
-				System.Collections.ArrayList osaPinRefs = new System.Collections.ArrayList();
-				ConvDataLoad(ref osaFileLines, ref osaPinRefs);
+				System.Collections.ArrayList arlInpLines = new System.Collections.ArrayList();
+				System.Collections.ArrayList arlPins = new System.Collections.ArrayList();
+				System.Collections.ArrayList arlNetNames = new System.Collections.ArrayList();
+				System.Collections.ArrayList arlPinRefs = new System.Collections.ArrayList();
+				ConvDataLoad(ref arlInpLines, ref arlPinRefs);
 				j = 0;
-				for (i = 0; i < osaFileLines.Count; i++)
+				for (i = 0; i < arlInpLines.Count; i++)
 				{
 					int intLine = i + 1;
-					string s = (string)osaFileLines[i];
+					string s = (string)arlInpLines[i];
 					strLine = s;
 					// Blanks don't matter, but remove or the part names are messed
 					if (strLine.Length >= 1 || (intBracket != 0 && j < 3))
@@ -273,7 +273,7 @@ namespace Smart_NET
 							j += 1;
 							if (strLine == "]")
 							{
-								if (strNetList != "") osaPins.Add(strNetList);
+								if (strNetList != "") arlPins.Add(strNetList);
 								else
 								{
 									PrgSub.arlErrorLog.Add(intLine.ToString());
@@ -286,8 +286,8 @@ namespace Smart_NET
 							{
 								if (strNetList != "")
 								{
-									osaNetNames.Add(strNetList);
-									osaPinRefs.Add(strLineNum);
+									arlNetNames.Add(strNetList);
+									arlPinRefs.Add(strLineNum);
 								}
 								else
 								{
@@ -333,7 +333,7 @@ namespace Smart_NET
 						}
 					}
 				}
-				ConvDataSet(0, osaPins, osaNetNames, osaPinRefs);
+				ConvDataSet(0, arlPins, arlNetNames, arlPinRefs);
 			}
 			catch { PrgSub.intErrorTrap = 12024; }
 			bolConvAlive = false;
