@@ -98,10 +98,10 @@ namespace Smart_NET
 							        string	strNod = (string)strWrd[j];
 							        // A node "U1-3" becomes "U1.3". When the node ends in "-", the
 							        // dash before it is used instead, so "U1-3-" becomes "U1.3-".
-							        int	pos1 = (int)strNod.LastIndexOf('-');
+							        int	pos1 = strNod.LastIndexOf('-');
 							        if (strNod.EndsWith("-") && strNod.Length > 2)
 							        {
-								        int	pos2 = (int)strNod.LastIndexOf('-', strNod.Length - 2);
+								        int	pos2 = strNod.LastIndexOf('-', strNod.Length - 2);
 								        if (pos2 >= 0)
 								        {
 									        pos1 = pos2;

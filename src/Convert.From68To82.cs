@@ -64,8 +64,8 @@ namespace Smart_NET
                                 {
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     // The net string is "name,part.pin". For the fields 15v U1 x 3
                                     // y it becomes "15v,U1.3". The matching line list starts with
@@ -94,8 +94,8 @@ namespace Smart_NET
                 // loop ends.
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 // The zero and the empty arlNets mean no separate net-name table for this format.
                 // Each arlDesigs entry carries its own name as the first comma field.
@@ -146,8 +146,8 @@ namespace Smart_NET
                         // malformed SIG therefore still saves the net collected so far.
                         if (strNetNext != "")
                         {
-                            arlDesigs.Add((string)strNetNext);
-                            arlValues.Add((string)strNetLines);
+                            arlDesigs.Add(strNetNext);
+                            arlValues.Add(strNetLines);
                         }
                         if (strV.Length >= 2)
                         {
@@ -193,8 +193,8 @@ namespace Smart_NET
                 // Flushes the final net, which no later SIG record closed.
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 ConvDataSet(0, arlNets,arlDesigs, arlValues);          //arlnets =0 (nets = pins)
 
@@ -259,7 +259,7 @@ namespace Smart_NET
                                 // A header entry is stored as "second,,first". For "R1  10k" this
                                 // gives "10k,,R1".
                                 strNetNext = strH[1]+",,"+ strH[0];
-                                arlNets.Add((string)strNetNext);
+                                arlNets.Add(strNetNext);
                             }
                         }
                         if (intType == 2)
@@ -275,8 +275,8 @@ namespace Smart_NET
                                 {
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     // A lone "/" still flushes the previous net but keeps its name
                                     // and lines. Pins that follow are then appended to the net
@@ -307,8 +307,8 @@ namespace Smart_NET
                 // Flushes the last net of the file.
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 ConvDataSet(0, arlNets, arlDesigs, arlValues);           //arlnets =nets
 
@@ -364,8 +364,8 @@ namespace Smart_NET
                                 {
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     // "GND:" becomes "GND". A bare ":" gives an empty name, and
                                     // the net is then not flushed by the non-empty checks.
@@ -386,8 +386,8 @@ namespace Smart_NET
                 }
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 ConvDataSet(0, arlNets,arlDesigs, arlValues);           //arlnets =nets
 
@@ -606,8 +606,8 @@ namespace Smart_NET
                                             // flushes, so no tail flush follows the loop.
                                             if ((iResCmt == 11) && (strNetNext != ""))
                                             {   // )
-                                                arlDesigs.Add((string)strNetNext);
-                                                arlValues.Add((string)strNetLines);
+                                                arlDesigs.Add(strNetNext);
+                                                arlValues.Add(strNetLines);
                                             }
                                             // Integer division pops one state digit, for example
                                             // 1121 becomes 112. A single-digit state drops to 0,
@@ -699,8 +699,8 @@ namespace Smart_NET
                                 {
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     // ice is always 0 here, so this is the single element strP[0],
                                     // the net name.
@@ -729,8 +729,8 @@ namespace Smart_NET
                 }
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 ConvDataSet(0, arlNets, arlDesigs, arlValues);           //arlnets =nets
             }
@@ -783,8 +783,8 @@ namespace Smart_NET
                             // loses that net, because there is no tail flush after the loop.
                             if (strNetNext != "")
                             {
-                                arlDesigs.Add((string)strNetNext);
-                                arlValues.Add((string)strNetLines);
+                                arlDesigs.Add(strNetNext);
+                                arlValues.Add(strNetLines);
                             };
                             break;
                         }                        
@@ -801,8 +801,8 @@ namespace Smart_NET
                                 {
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     strNetNext = strTmp;
                                     strNetLines = ConvErrLn.ToString();
@@ -887,8 +887,8 @@ namespace Smart_NET
                                 
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     strNetNext = "";
                                     // A marker at the very start of the line gives an empty name.
@@ -945,8 +945,8 @@ namespace Smart_NET
                 }
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 
 
@@ -1040,7 +1040,7 @@ namespace Smart_NET
                                                 // A part entry is "id,value,". For ID R1 with VALUE
                                                 // 10k this gives "R1,10k,".
                                                 strNetNext = strPart + "," + strP[1].Trim(chrSpc) + ",";
-                                                arlValues.Add((string)strNetNext);                                                
+                                                arlValues.Add(strNetNext);                                                
                                             }                                          
                                         }
                                     }
@@ -1068,8 +1068,8 @@ namespace Smart_NET
                                             // net.
                                             if (strNetNext != "")
                                             {
-                                                arlNets.Add((string)strNetNext);
-                                                arlDesigs.Add((string)strNetLines);
+                                                arlNets.Add(strNetNext);
+                                                arlDesigs.Add(strNetLines);
                                             }
                                             strNetNext = strP[1].Trim(chrSpc);
                                             strNetLines = ConvErrLn.ToString();
@@ -1105,8 +1105,8 @@ namespace Smart_NET
                 // no net.
                 if ((intType == 2) && (strNetNext != ""))
                 {
-                    arlNets.Add((string)strNetNext);
-                    arlDesigs.Add((string)strNetLines);
+                    arlNets.Add(strNetNext);
+                    arlDesigs.Add(strNetLines);
                 }
                 // The argument order moves the lists into the roles that ConvDataSet expects,
                 // compared with the other importers. There is no parts-list derivation here,
@@ -1162,7 +1162,7 @@ namespace Smart_NET
                                 // A part entry is "ref,,part". For "R1 GND VCC 10k" this gives
                                 // "R1,,10k".
                                 strNetNext = strRef + ",," + strPart;          // add parts
-                                arlNets.Add((string)strNetNext);
+                                arlNets.Add(strNetNext);
                             }
                             for (ii = 1; ii < (strD.Length - 1); ii++)
                             {
@@ -1225,11 +1225,11 @@ namespace Smart_NET
                         {
                             strNetNext = strNetNext + "," + strB[ii];
                         }
-                        arlDesigs.Add((string)strNetNext);
+                        arlDesigs.Add(strNetNext);
                         strNetLines = (String)LNhash[strPart__];
                         if (strNetLines != null)
                         {
-                            arlValues.Add((string)strNetLines);
+                            arlValues.Add(strNetLines);
                         }
                     }
                 }
@@ -1342,11 +1342,11 @@ namespace Smart_NET
                         {
                             strNetNext = strNetNext + "," + strB[ii];
                         }
-                        arlDesigs.Add((string)strNetNext);
+                        arlDesigs.Add(strNetNext);
                         strNetLines = (String)LNhash[strPart__];
                         if (strNetLines != null)
                         {
-                            arlValues.Add((string)strNetLines);
+                            arlValues.Add(strNetLines);
                         }
                     }
                 }
@@ -1404,8 +1404,8 @@ namespace Smart_NET
                                 {
                                     if (strNetNext != "")
                                     {
-                                        arlDesigs.Add((string)strNetNext);
-                                        arlValues.Add((string)strNetLines);
+                                        arlDesigs.Add(strNetNext);
+                                        arlValues.Add(strNetLines);
                                     }
                                     strNetNext = strN[0].Trim(chrSpc);
                                     strNetLines = ConvErrLn.ToString();
@@ -1452,8 +1452,8 @@ namespace Smart_NET
                 }
                 if (strNetNext != "")
                 {
-                    arlDesigs.Add((string)strNetNext);
-                    arlValues.Add((string)strNetLines);
+                    arlDesigs.Add(strNetNext);
+                    arlValues.Add(strNetLines);
                 }
                 ConvDataSet(0, arlNets, arlDesigs, arlValues);           //arlnets =nets
 

@@ -129,7 +129,7 @@ namespace Smart_NET
                         for (j = 1; j < strWrd.Length; j++)
                         {
                             string strNod = strWrd[j];
-                            int pos1 = (int)strNod.LastIndexOf('.');
+                            int pos1 = strNod.LastIndexOf('.');
                             if (pos1 >= 0 && pos1 < strNod.Length - 1)
                             {
                                 // A node "U1.3" is written as "U1-3", split at the last "."; a

@@ -81,7 +81,7 @@ namespace Smart_NET
                                 strTmp = "                       ";
                             }
                             string strNod = strWrd[j];
-                            int pos = (int)strNod.LastIndexOf('.');
+                            int pos = strNod.LastIndexOf('.');
                             if (pos >= 0 && pos < strNod.Length - 1)
                             {
                                 strTmp = strTmp + strNod.Substring(0, pos) + "-" + strNod.Substring(pos + 1);

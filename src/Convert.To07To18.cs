@@ -1012,7 +1012,7 @@ namespace Smart_NET
 
                 foreach (string key in objNLine.Keys)
                 {
-                    arlKeys.Add((string)key);
+                    arlKeys.Add(key);
                 }
                 if (PrgEnv.bolNetSort)
                 {

@@ -63,7 +63,7 @@ namespace Smart_NET
 			// A two-field part line is padded with an empty string, which keeps the " = " column
 			// aligned with the lines that carry a third field.
 			if(strWork.Length == 3){ strLine = (String)strWork[2].PadRight(intPartsCutLen3);}
-			else{			 	     strLine = (String)strDmyStr.PadRight(intPartsCutLen3);}
+			else{			 	     strLine = strDmyStr.PadRight(intPartsCutLen3);}
 			strLine =  strLine + " = " + strWork[0] + "; % " +  strWork[1] + " ";
 			PrgSub.arlConvLine.Add(strLine);
 		}
@@ -86,14 +86,14 @@ namespace Smart_NET
 				// first pin after " = ".
 				if(strLine.Length >= 70) {
 					PrgSub.arlConvLine.Add(strLine);
-					strLine = ((String)strDmyStr).PadRight(intNetCutLen1) + "   ";
+					strLine = strDmyStr.PadRight(intNetCutLen1) + "   ";
 				}
 				
 				String strVal = (String)strWork[j];
 				// Only the last dot is used to split, so part names that themselves contain dots
 				// stay whole. An entry that has no dot, or that ends in a dot, is silently left
 				// out.
-				int     rdotPos = (int)strVal.LastIndexOf('.');
+				int     rdotPos = strVal.LastIndexOf('.');
 				if ( rdotPos >= 0 && rdotPos < strVal.Length - 1 ) {
 					strLine += strVal.Substring(0, rdotPos) + "/" + strVal.Substring(rdotPos+1) + " ";
 				}
@@ -513,7 +513,7 @@ namespace Smart_NET
 								PrgSub.arlConvLine.Add(strLine);
 								// The blank continuation prefix is nets+1 wide, which matches "/"
 								// plus the padded net name.
-								strLine = " " + ((String)strDmyStr).PadRight(nets); 
+								strLine = " " + strDmyStr.PadRight(nets); 
 							}
 								strLine += " " + strParts[0] + "(" + strParts[1] + ")";
 						}
@@ -583,7 +583,7 @@ namespace Smart_NET
 						if(strLine.Length >= 70)
 						{
 							PrgSub.arlConvLine.Add(strLine);
-							strLine = ((String)strDmyStr).PadRight(nets) + " "; 
+							strLine = strDmyStr.PadRight(nets) + " "; 
 						}
 						// Each entry is padded to the widest part plus the dot plus the widest
 						// pin, so the pin columns line up even though the entry is not split.
@@ -765,7 +765,7 @@ namespace Smart_NET
 								// Every output line in this format is followed by a blank line,
 								// including continuation lines.
 								PrgSub.arlConvLine.Add("");
-								strLine = ((String)strDmyStr).PadRight(nets);
+								strLine = strDmyStr.PadRight(nets);
 							}
 							strLine += " " + strParts[0] + "(" + strParts[1] + ")";
 						}
@@ -862,7 +862,7 @@ namespace Smart_NET
 							strLine = "";
 						}
 						String strVal = (String)strWork[j];
-						int     rdotPos = (int)strVal.LastIndexOf('.');
+						int     rdotPos = strVal.LastIndexOf('.');
 						if ( rdotPos >= 0 && rdotPos < strVal.Length - 1 ) {
 							strLine += strVal.Substring(0, rdotPos) + " " + strVal.Substring(rdotPos+1) + " ";
 						}

@@ -236,7 +236,7 @@ namespace Smart_NET
                             // "old1,new1,old2,new2,...". The loop steps by two and reads p1ay[x]
                             // as the old name and p1ay[x + 1] as the new one.
                             string[] p1ay = PrgSub.strPinNum.Split(',');
-                            int p1axmax = (int)p1ay.Length;
+                            int p1axmax = p1ay.Length;
                             for (x = 0; x < p1axmax; x += 2)
                             {
                                 switch (PrgEnv.intLanguage)
