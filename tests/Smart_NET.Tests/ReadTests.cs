@@ -15,11 +15,7 @@ namespace Smart_NET.Tests
             int intForm = FormKaisekiAnswering(intSlot);
             if (intForm >= 0)
             {
-                PrgSub.NetListToObj(intSlot, intForm, 1);
-                if (Convert.thrConv != null) Convert.thrConv.Join();
-                Assert.False(Convert.bolConvAlive);
-                PrgSub.NetListToObjAfter();
-                PrgSub.intThreadPrc = 0;
+                RunReader(intSlot, intForm);
             }
             return intForm;
         }
@@ -29,11 +25,17 @@ namespace Smart_NET.Tests
         {
             TestEnv.Init();
             Assert.True(PrgSub.FormRead(0, strFile));
-            PrgSub.NetListToObj(0, intForm, 1);
+            RunReader(0, intForm);
+            return string.Join(" ", (string[])PrgSub.arlObjNetLine.ToArray(typeof(string)));
+        }
+
+        private static void RunReader(int intSlot, int intForm)
+        {
+            PrgSub.NetListToObj(intSlot, intForm, 1);
             if (Convert.thrConv != null) Convert.thrConv.Join();
+            Assert.False(Convert.bolConvAlive);
             PrgSub.NetListToObjAfter();
             PrgSub.intThreadPrc = 0;
-            return string.Join(" ", (string[])PrgSub.arlObjNetLine.ToArray(typeof(string)));
         }
 
         // Detection may ask with frmFormSel; the test accepts the preselected group row.
