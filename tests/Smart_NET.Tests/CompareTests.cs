@@ -233,6 +233,7 @@ namespace Smart_NET.Tests
             string[] strLines = File.ReadAllLines(Assert.Single(strLogs));
             Assert.Contains(strLines, strLine => strLine.StartsWith(strLong + " "));
             Assert.Contains(strLines, strLine => strLine.StartsWith("B "));
+            PrgEnv.strCmpTxOutFilePath = "";
         }
     }
 }
