@@ -494,8 +494,8 @@ namespace Smart_NET
 									if (strNetList != "")
 									{
 										strNetList = strNetList + ",";
-										strLineNum = strLineNum + "," + intLine.ToString();
 									}
+									strLineNum = strLineNum + "," + intLine.ToString();
 									string strPin = strLList[0];
 									// decimal output
 									string strPinNum = strPin;

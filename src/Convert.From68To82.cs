@@ -256,9 +256,9 @@ namespace Smart_NET
                             string[] strH = PrgSub.ParmSplitStr(strText1, "  ");
                             if (strH.Length >= 2)
                             {
-                                // A header entry is stored as "second,,first". For "R1  10k" this
-                                // gives "10k,,R1".
-                                strNetNext = strH[1]+",,"+ strH[0];
+                                // A header entry is stored as "first,,second". For "R1  10k" this
+                                // gives "R1,,10k".
+                                strNetNext = strH[0]+",,"+ strH[1];
                                 arlNets.Add(strNetNext);
                             }
                         }

@@ -713,8 +713,8 @@ namespace Smart_NET
                         }
 
                         strNTmp = (string)objNLine[item[0]];
-                        // A part with no pins writes no PIN lines and no closing ")" for its SYM
-                        // block.
+                        // A part with no pins writes no PIN lines. Its SYM block is closed all
+                        // the same.
                         if (strNTmp != null)
                         {
                             string[] unit = strNTmp.Split(',');
@@ -728,8 +728,8 @@ namespace Smart_NET
                                     PrgSub.arlConvLine.Add(strOut);
                                 }
                             }
-                            PrgSub.arlConvLine.Add(")");
                         }
+                        PrgSub.arlConvLine.Add(")");
                     }
                 }
                 PrgSub.arlConvLine.Add(")");

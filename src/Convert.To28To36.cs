@@ -109,7 +109,7 @@ namespace Smart_NET
                         t28 = t28 + "]";
                         PrgSub.arlConvLine.Add(t28);
                         // Parts that appear in no net get only their header lines and no pin
-                        // block.
+                        // lines. Their record is still ended with " ;".
                         t1 = (string)ht[wordsl[0]];
                         if (t1 != null)
                         {
@@ -166,8 +166,8 @@ namespace Smart_NET
                                 t28 = " " + t2 + "=" + t1 + ";";
                                 PrgSub.arlConvLine.Add(t28);
                             }
-                            PrgSub.arlConvLine.Add(" ;");
                         }
+                        PrgSub.arlConvLine.Add(" ;");
                     }
                     i++;
                 }
@@ -312,9 +312,9 @@ namespace Smart_NET
                         PrgSub.arlConvLine.Add(t29);
 
                         t29 = "";
-                        t1 = (string)ht[wordsl[0]];
-                        // The PWR, PLOC, VALUE and SHAPE lines are written only inside this block.
-                        // A part that is on no net therefore gets only its header line.
+                        t1 = (string)ht[wordsl[0]] ?? "";
+                        // A part that is on no net has an empty pin list here, so its block still
+                        // gets the PLOC, VALUE and closing SHAPE lines and the " ;" that ends it.
                         if (t1 != null)
                         {
                             string[] words;
@@ -367,7 +367,7 @@ namespace Smart_NET
                             t29 = t29 + "}";
                             PrgSub.arlConvLine.Add(t29);
 
-                            t1 = (string)ht[wordsl[0]];
+                            t1 = (string)ht[wordsl[0]] ?? "";
                             if (t1 != null)
                             {
                                 string[] words2;

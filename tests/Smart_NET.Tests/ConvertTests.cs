@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using Xunit;
@@ -81,6 +82,21 @@ namespace Smart_NET.Tests
             string strOut = TempFile("dotless-51.net");
             Assert.True(PrgSub.CnvWrite(51, strOut));
             Assert.Equal("A,U1.1,R1.1 C,U1.3", ReadTests.ReadAs(strOut, 51));
+        }
+
+        // A part of the parts list that is on no net still gets its record closed: writer 14's ")",
+        // writer 28's " ;", writer 29's SHAPE line and " ;".
+        [Theory]
+        [InlineData(14, ")", 5)]
+        [InlineData(28, " ;", 4)]
+        [InlineData(29, " ;", 8)]
+        public void WriterClosesTheRecordOfAPartOnNoNet(int intForm, string strClose, int intCount)
+        {
+            string strIn = TempFile("unconnected.txt");
+            File.WriteAllText(strIn, "$PKG\r\nRES ! R0603 ; R1,R2\r\nLM358 ! SOIC8 ; U1\r\nCAP ! C0603 ; C9\r\n$NET\r\nVCC ; U1-8, R1-1\r\nOUT ; U1-1, R1-2, R2-1\r\n$END\r\n");
+            Assert.Equal(3, ReadTests.ReadSlot(0, strIn));
+            Assert.True(PrgSub.CnvWrite(intForm, TempFile("unconnected-" + intForm + ".net")));
+            Assert.Equal(intCount, PrgSub.arlConvLine.ToArray().Count(o => (string)o == strClose));
         }
 
         // In the trial a destination outside intPrimeForm is refused before anything is read or written.

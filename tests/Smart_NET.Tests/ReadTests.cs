@@ -109,6 +109,16 @@ namespace Smart_NET.Tests
             Assert.Equal(strNets, ReadAs(strFile, intForm));
         }
 
+        // The line list of a net has the name's line and then one line for each pin.
+        [Fact]
+        public void ReaderKeepsTheLineOfEveryPin()
+        {
+            string strFile = Path.Combine(Path.GetTempPath(), "smartnet-lines-24.net");
+            File.WriteAllText(strFile, "(\r\nVCC\r\nU1-8\r\nR1-1\r\n)\r\n");
+            Assert.Equal("VCC,U1.8,R1.1", ReadAs(strFile, 24));
+            Assert.Equal(new ArrayList { "2,3,4" }, PrgSub.arlObjNetRef);
+        }
+
         [Fact]
         public void PlainTextIsNoNetlist()
         {
