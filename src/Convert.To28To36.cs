@@ -391,11 +391,11 @@ namespace Smart_NET
                                 List<KeyValuePair<string, string>> sortedList = sortByValueStr(dict);
                                 foreach (KeyValuePair<string, string> pair in sortedList)
                                 {
-                                    string[] words1;
-                                    // Splitting on '.' keeps only the text before the first dot. A
-                                    // net name that contains a dot is written shortened.
-                                    words1 = pair.Key.Split('.');
-                                    t29 = " " + pair.Value + "=" + words1[0] + ";";
+                                    string strNet;
+                                    // The key is "NET.PIN" and the pin holds no dot, so the net
+                                    // name is all before the last dot, "+1.8V" too.
+                                    strNet = pair.Key.Substring(0, pair.Key.LastIndexOf('.'));
+                                    t29 = " " + pair.Value + "=" + strNet + ";";
                                     PrgSub.arlConvLine.Add(t29);
                                 }
                                 PrgSub.arlConvLine.Add(" ;");

@@ -99,6 +99,17 @@ namespace Smart_NET.Tests
             Assert.Equal(intCount, PrgSub.arlConvLine.ToArray().Count(o => (string)o == strClose));
         }
 
+        // Writer 29 keys a part's pins as "NET.PIN"; a net name with a dot is written whole.
+        [Fact]
+        public void WriterKeepsTheDotOfANetName()
+        {
+            ReadTests.ReadSlot(0, TestEnv.Sample("03.txt"));
+            PrgSub.arlObjNetLine.Clear();
+            PrgSub.arlObjNetLine.Add("+1.8V,U1.8,R1.1");
+            Assert.True(PrgSub.CnvWrite(29, TempFile("dot-29.net")));
+            Assert.Contains(" 8=+1.8V;", PrgSub.arlConvLine.ToArray());
+        }
+
         // In the trial a destination outside intPrimeForm is refused before anything is read or written.
         [Fact]
         public void TrialRefusesFormatsOutsideThePrimeList()
